@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class Skill_GanYingZhiJi_Action
+{
+    public void Action(C_Fight tFight,BaseSkill tSkill, BaseMan Speller, BaseMan BeSpeller, BaseDam tDam)
+	{
+		// Range(0, 100) < 40 hits 40 of the 100 values, a 40% chance.
+		if (UnityEngine.Random.Range(0, 100) < 40)
+		{
+			// Must match setInfo's formula so the shown text equals the damage dealt.
+			int tthendam = tSkill.Lv * 6;
+			tthendam = (int)(tthendam * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+			BaseDam tDamage = new BaseDam();
+			tDamage.HowDam = tthendam;
+			tDamage.Type = 2;
+			tFight.CostHP(BeSpeller, Speller, tDamage);
+
+			// Recorded only when the roll succeeds, filed under the owner's Where.
+			BaseDamageCensus thisTDamageCensus = new BaseDamageCensus();
+			thisTDamageCensus.Name = tSkill.Name;
+			thisTDamageCensus.Type = 0;
+			thisTDamageCensus.tNumber = tthendam;
+			tFight.Fight_Add_OneDamageCensus(thisTDamageCensus, Speller.Where);
+		}
+		return;
+	}
+}

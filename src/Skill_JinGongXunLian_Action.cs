@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class Skill_JinGongXunLian_Action
+{
+    public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
+    {
+        tFight.change_Power(tMan, 1);
+        tFight.change_AttCD(tMan, 5);
+    }
+}

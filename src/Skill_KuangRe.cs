@@ -1,0 +1,19 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Skill_KuangRe : BaseSkill
+{
+    public Skill_KuangRe()
+    {
+        Name = "狂热";
+        Id = 53;
+        Type = 1;
+       
+        Info = "提升5点攻击力，降低150点最大生命值";
+    }
+
+    public override void setInfo()
+    {
+        Info = "提升" + Lv * 5 + "点攻击力，降低" + Lv * 150 + "点最大生命值";
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class Skill_ShengMingTiSheng_Action
+{
+    public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
+    {
+        tFight.change_HPMax(tMan, 180);
+
+
+    }
+}
