@@ -636,15 +636,15 @@ public partial class C_Fight : MonoBehaviour
 
 
                 //BeforeCost  |  Defend
-                if (Coster.Buffs[(int)Buff.Defend] > 0 && tDam.Type == 0)
+                if (Coster.Buffs[(int)C_Buffs.buff_0_hujia] > 0 && tDam.Type == 0)
                 {
-                    hhtDam.HowDam -= Coster.Buffs[(int)Buff.Defend];
+                    hhtDam.HowDam -= Coster.Buffs[(int)C_Buffs.buff_0_hujia];
 
                     // Each attack that Defend blocks strips 1 plus 10% of the current Defend.
                     // Defend 25 loses 3.
-                    int AllChangeDeadDefnedChange_0 = -1 * (1 + (int)(Coster.Buffs[(int)Buff.Defend] * 0.1));
+                    int AllChangeDeadDefnedChange_0 = -1 * (1 + (int)(Coster.Buffs[(int)C_Buffs.buff_0_hujia] * 0.1));
 
-                    change_Buff(Coster, (int)Buff.Defend, AllChangeDeadDefnedChange_0 /*整数换算  个位圆整 always mius 0.9999 <= -1*/);
+                    change_Buff(Coster, (int)C_Buffs.buff_0_hujia, AllChangeDeadDefnedChange_0 /*整数换算  个位圆整 always mius 0.9999 <= -1*/);
                 }
 
                 if (tDam.Type == 0)
@@ -730,7 +730,7 @@ public partial class C_Fight : MonoBehaviour
             }
             else
             {
-                change_Buff(Coster, (int)Buff.Dizzy, -1);
+                change_Buff(Coster, (int)C_Buffs.buff_2_shengdun, -1);
                 show_TMP_InMan(Coster, "0!", false, 0);
             }
         }
@@ -940,14 +940,14 @@ public partial class C_Fight : MonoBehaviour
 
             // Fear soaks up healing point for point, after heal modifiers. Fear 30 against a heal
             // of 50 clears Fear and heals 20. If Fear is at least the heal, nothing is healed.
-            if (Healer.Buffs[(int)Buff.Fear] >= healHow)
+            if (Healer.Buffs[(int)C_Buffs.buff_3_zhongshang] >= healHow)
             {
-                change_Buff(Healer, (int)Buff.Fear, -healHow);
+                change_Buff(Healer, (int)C_Buffs.buff_3_zhongshang, -healHow);
             }
             else
             {
-                healHow -= Healer.Buffs[(int)Buff.Fear];
-                change_Buff(Healer, (int)Buff.Fear, -Healer.Buffs[(int)Buff.Fear]);
+                healHow -= Healer.Buffs[(int)C_Buffs.buff_3_zhongshang];
+                change_Buff(Healer, (int)C_Buffs.buff_3_zhongshang, -Healer.Buffs[(int)C_Buffs.buff_3_zhongshang]);
 
                 Healer.Hp += healHow;
                 show_TMP_InMan(Healer, "+" + healHow, false, 4);
@@ -1155,7 +1155,7 @@ public partial class C_Fight : MonoBehaviour
         // floored at 0.
         if (how > 0)/* ChangeTheChangeOfBuff */
         {
-            if (whichbuff == (int)Buff.Fear || whichbuff == (int)Buff.Veg)   //Fear Veg do Dis
+            if (whichbuff == (int)C_Buffs.buff_3_zhongshang || whichbuff == (int)C_Buffs.buff_1_duzhuang)   //Fear Veg do Dis
             {
                 how += Spell_BeAddBuffChangeBuff_All(GetThe_DuiShou(tMan), tMan, whichbuff, how);
             }

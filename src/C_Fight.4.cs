@@ -155,11 +155,11 @@ public partial class C_Fight : MonoBehaviour
     /// <param name="tMan"></param>
     private void showMan_ShuXing(BaseMan tMan)
     {
-        text_ManShuXing[(int)ShuXingSecInBuyMan.HpMax].text = tMan.HpMax.ToString();
-        text_ManShuXing[(int)ShuXingSecInBuyMan.Power].text = tMan.Power.ToString();
-        text_ManShuXing[(int)ShuXingSecInBuyMan.Att_CD].text = tMan.Attack_CD + "%";
-        text_ManShuXing[(int)ShuXingSecInBuyMan.Crt].text = tMan.Crt.ToString();
-        text_ManShuXing[(int)ShuXingSecInBuyMan.Evd].text = tMan.Evd.ToString();
+        text_ManShuXing[(int)ShuXingInBuyMan.HpMax].text = tMan.HpMax.ToString();
+        text_ManShuXing[(int)ShuXingInBuyMan.Power].text = tMan.Power.ToString();
+        text_ManShuXing[(int)ShuXingInBuyMan.Att_CD].text = tMan.Attack_CD + "%";
+        text_ManShuXing[(int)ShuXingInBuyMan.Crt].text = tMan.Crt.ToString();
+        text_ManShuXing[(int)ShuXingInBuyMan.Evd].text = tMan.Evd.ToString();
 
     }
 

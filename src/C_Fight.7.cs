@@ -355,6 +355,19 @@ public partial class C_Fight : MonoBehaviour
         garmevel_load_AD_RandomLearn();
         garmevel_load_AD_GetGold();
     }
+    //加载下一条广告
+    private void garmevel_load_AD_FirstAD()
+    {
+        tCSJ_AD.LoadRewardAd(this);
+    }
+    private void garmevel_load_AD_RandomLearn()
+    {
+        tCSJ_AD_RandomLearn.LoadRewardAd(this);
+    }
+    private void garmevel_load_AD_GetGold()
+    {
+        tCSJ_AD_GetGold.LoadRewardAd(this);
+    }
     //帮助
     public void click_Help()
     {
@@ -1033,5 +1046,53 @@ public partial class C_Fight : MonoBehaviour
         image_DamageCensus.gameObject.SetActive(true);
         click_changeCensus_UE(0);
         click_show_DamageCensus_012(0);
+    }
+    //选择显示哪一方：0为U，1为E
+    public void click_changeCensus_UE(int which)
+    {
+        DamageCensus_isShowingWho = which;
+        for (int i = 0; i < btn_CensusBtn_ShowWho.Length; i++)
+        {
+            btn_CensusBtn_ShowWho[i].image.color = Color.white;
+        }
+        btn_CensusBtn_ShowWho[which].image.color = tSelect_CensusBtn_color;
+    }
+    //显示这一方的第0、1、2类统计
+    public void click_show_DamageCensus_012(int which)
+    {
+        for (int i = 0; i < btn_CensusBtn.Length; i++)
+        {
+            btn_CensusBtn[i].image.color = Color.white;
+        }
+        btn_CensusBtn[which].image.color = tSelect_CensusBtn_color;
+        clean_DamageCensus();
+        List<BaseDamageCensus>[] tAll = { DamageCensus_0, DamageCensus_1, DamageCensus_2, DamageCensus_3, DamageCensus_4, DamageCensus_5 };
+        // Before the first fight there is nothing to show.
+        List<BaseDamageCensus> tDCs = tAll[DamageCensus_isShowingWho * 3 + which] ?? new List<BaseDamageCensus>();
+        for (int i = 0; i < tDCs.Count; i++)
+        {
+            Image tImage = Instantiate(pf_Image_DamageCensus_One);
+            tImage.transform.SetParent(Content_DamageCensus.transform);
+            tImage.GetComponent<RectTransform>().localScale = new Vector2(1f, 1f);
+            SelfUI_OneDamageCensus tOne = tImage.GetComponent<SelfUI_OneDamageCensus>();
+            tOne.text_Name.text = tDCs[i].otherInfo == null ? tDCs[i].Name : tDCs[i].Name + "（" + tDCs[i].otherInfo + "）";
+            tOne.text_Number.text = tDCs[i].tNumber.ToString();
+            images_DamageCensus_All.Add(tImage);
+        }
+        // One row per entry, 120 high, with 30 of padding.
+        Content_DamageCensus.GetComponent<RectTransform>().sizeDelta = new Vector2(550, 30 + 120 * tDCs.Count);
+    }
+    public void click_CloseShow_DamageCensus()
+    {
+        clean_DamageCensus();
+        image_DamageCensus.gameObject.SetActive(false);
+    }
+    private void clean_DamageCensus()
+    {
+        for (int i = 0; i < images_DamageCensus_All.Count; i++)
+        {
+            Destroy(images_DamageCensus_All[i].gameObject);
+        }
+        images_DamageCensus_All.Clear();
     }
 }

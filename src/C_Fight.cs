@@ -286,6 +286,47 @@ public partial class C_Fight : MonoBehaviour
         JinJieNeedLv = 5;
         // JinJieBeiShu is a fraction: 0.2 is 20%.
         JinJieBeiShu = 0.2;//20%
+        //分配下面要填的表
+        tFighter = new BaseMan[2];
+        Man_HpMax = new int[247];
+        Man_Power = new int[247];
+        Man_AttCD = new int[247];
+        Man_Crt = new int[247];
+        Man_Evd = new int[247];
+        Man_Skill_0 = new BaseSkill[247];
+        Man_Skill_1 = new BaseSkill[247];
+        BuyMan_Price = new int[247];
+        If_Buy_tMan = new int[247];
+        If_Buy_tMan_Appear = new int[247];
+        tEnemySet_All = new List<int[]>();
+        tEnemySet_All_OtherWorld = new List<int[]>();
+        num_otherWorld_TongGuan = new int[2];
+        tLearnSkills = new BaseSkill[3];
+        tEquipIn = new BaseEquip[6];
+        All_Equip_Skills = new BaseSkill[131];
+        ints_AllCanApearEquipSkill = new List<int>();
+        BuyBoss_needMan = new List<int[]>();
+        Equip_canBuy_All = new List<BaseEquip>();
+        Equip_canBuy_One = new List<BaseEquip>();
+        Equip_canBuy_Two = new List<BaseEquip>();
+        Equip_canBuy_Three = new List<BaseEquip>();
+        Equip_canBuy_Four = new List<BaseEquip>();
+        Equip_canBuy_Five = new List<BaseEquip>();
+        Equip_canBuy_Six = new List<BaseEquip>();
+        U_AllEquip = new List<BaseEquip>();
+        images_AllSkillInfo = new List<Image>();
+        images_AllDestroySkillInfo = new List<Image>();
+        images_All_Buy_Man = new List<Image>();
+        images_AllEquipBtn = new List<Button>();
+        images_DamageCensus_All = new List<Image>();
+        //背包容量
+        uCanGetHowMuchEquip = 40;
+        tSelect_CensusBtn_color = Color.gray;
+        // Where the two fighters stand; attacks leave from beside them.
+        Vector2 tU = image_U_ManSprite.transform.localPosition;
+        Vector2 tE = image_Enemy.transform.localPosition;
+        Vector2_Man = new Vector2[] { tU, tE };
+        Vector2_Man_Att = new Vector2[] { new Vector2(tU.x + 80, tU.y + 60), new Vector2(tU.x + 80, tU.y - 60), new Vector2(tE.x - 80, tE.y + 60), new Vector2(tE.x - 80, tE.y - 60) };
 
 
         FirstSetSpell();
@@ -296,6 +337,11 @@ public partial class C_Fight : MonoBehaviour
         FirstSet_AllMan();
         FirstSet_BuyBoss_needMan();
         FirstSet_All_Equip_Skills();
+        //装备可以随机出的技能
+        for (int i = 0; i < All_Equip_Skills.Length; i++)
+        {
+            ints_AllCanApearEquipSkill.Add(i);
+        }
         FirstSet_Equip_canBuy_All();
         tCSJ_AD = new CSJ_AD();
         tCSJ_AD_RandomLearn = new CSJ_AD_RandomLearn();

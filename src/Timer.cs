@@ -80,3 +80,17 @@ internal class Timer : MonoBehaviour
 		mTimer = new GameObject("Timer").AddComponent<Timer>();
 	}
 }
+
+/// <summary>
+/// 计时器回调
+/// </summary>
+public delegate void TimerHandle();
+
+/// <summary>
+/// 一个等待中的计时：到期时刻（DateTime ticks）与回调
+/// </summary>
+internal class TimerData
+{
+	public long time;
+	public TimerHandle func;
+}
