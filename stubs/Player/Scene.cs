@@ -163,9 +163,9 @@ public static class Scene
         return type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
     }
 
-    static Component Part(GameObject go, Type type)
+    static UnityEngine.Object Part(GameObject go, Type type)
     {
-        return type == typeof(GameObject) ? null : (Component)go.GetComponents().Where(c => type.IsInstanceOfType(c)).First();
+        return type == typeof(GameObject) ? go : (UnityEngine.Object)go.GetComponents().Where(c => type.IsInstanceOfType(c)).First();
     }
 
     // An object of the field's type; a prefab also gets its parts, and each of its own UI fields
