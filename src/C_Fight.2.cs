@@ -582,7 +582,7 @@ public partial class C_Fight : MonoBehaviour
         if (!FightIsEnd && Coster.isLive)
         {
             // While Buffs[2] is positive, a plain attack (Type 0) deals nothing and removes one
-            // Dizzy stack instead. Other damage types still land.
+            // holy shield stack instead. Other damage types still land.
             if (Coster.Buffs[2] <= 0 || tDam.Type != 0)
             {
                 // All changes go to the clone, so the caller's tDam, which is also passed to later
@@ -938,8 +938,8 @@ public partial class C_Fight : MonoBehaviour
             int tSpell_ToHealChange_All = Spell_ToHealChangeHeal_All(Healer, healHow);
             healHow += tSpell_ToHealChange_All;
 
-            // Fear soaks up healing point for point, after heal modifiers. Fear 30 against a heal
-            // of 50 clears Fear and heals 20. If Fear is at least the heal, nothing is healed.
+            // The wound soaks up healing point for point, after heal modifiers. Wound 30 against a heal
+            // of 50 clears the wound and heals 20. If the wound is at least the heal, nothing is healed.
             if (Healer.Buffs[(int)C_Buffs.buff_3_zhongshang] >= healHow)
             {
                 change_Buff(Healer, (int)C_Buffs.buff_3_zhongshang, -healHow);
@@ -1150,7 +1150,7 @@ public partial class C_Fight : MonoBehaviour
     }
     public void change_Buff(BaseMan tMan, int whichbuff, int how)
     {
-        // Only additions pass through spell modifiers. Fear and Veg are judged with the opponent
+        // Only additions pass through spell modifiers. The wound and poison are judged with the opponent
         // as source, and other buffs with the holder itself. Removals are applied as given and
         // floored at 0.
         if (how > 0)/* ChangeTheChangeOfBuff */
