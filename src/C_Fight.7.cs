@@ -734,14 +734,9 @@ public partial class C_Fight : MonoBehaviour
         {
             change_Evd_Main(tFighter[0], -tEquip.Evd);
         }
-        for (int i = 0; i < tEquip.Skills.Length; i++)
-        {
-            if (tEquip.Skills[i] != null)
-            {
-                // Only the item's own skill objects are removed from the fighter's list.
-                tFighter[0].Skills.Remove(tEquip.Skills[i]);
-            }
-        }
+        // The item's skills were learned as copies, or as levels added to a skill of the same
+        // name, and some changed stats when learned: the fighter is rebuilt from what is still worn.
+        setU(true);
     }
 
     public void click_CloseShowAllEquipBtn()
