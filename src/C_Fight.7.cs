@@ -1051,6 +1051,8 @@ public partial class C_Fight : MonoBehaviour
             btn_CensusBtn_ShowWho[i].image.color = Color.white;
         }
         btn_CensusBtn_ShowWho[which].image.color = tSelect_CensusBtn_color;
+        // The rows follow the side at once, opening on its damage.
+        click_show_DamageCensus_012(0);
     }
     //显示这一方的第0、1、2类统计
     public void click_show_DamageCensus_012(int which)

@@ -3,7 +3,7 @@
 //   click <n>                             clicks run-time button n, as numbered by show
 //   set <slider field> <number>           moves that slider, as dragging it would
 //   wait <seconds>                        lets the game run that long
-//   show                                  prints what is on screen
+//   show                                  prints what is on screen (not what a full-screen panel covers)
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -123,7 +123,13 @@ public class Player
         }
         string text = TextOf(go);
         output.AppendLine(indent + go.name + (text == null ? "" : ": " + text));
-        for (int i = 0; i < go.transform.childCount; i++) Print(go.transform.GetChild(i).gameObject, depth + 1, output, buttons);
+        int first = 0;
+        for (int i = 0; i < go.transform.childCount; i++)
+        {
+            GameObject child = go.transform.GetChild(i).gameObject;
+            if (child.activeSelf && Array.IndexOf(Scene.fullScreen, child.name) >= 0) first = i;
+        }
+        for (int i = first; i < go.transform.childCount; i++) Print(go.transform.GetChild(i).gameObject, depth + 1, output, buttons);
     }
 
     static IEnumerable<string> Texts(GameObject go)

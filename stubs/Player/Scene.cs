@@ -29,15 +29,19 @@ public static class Scene
         { "sprite_World_OtherWorld", 2 }, { "sprite_Equip", 41 },
     };
 
-    // Panels and the fields that stand inside them; the rest stand on the canvas.
+    /// <summary>Panels that fill the screen: what the canvas draws before them is hidden.</summary>
+    public static readonly string[] fullScreen = { "image_Main" };
+
+    // Panels and the fields that stand inside them; the rest stand on the canvas. The fight
+    // screen's panels lie under the main screen, the main screen's over it.
     static readonly Dictionary<string, string[]> panels = new Dictionary<string, string[]>
     {
-        { "image_Main", new[] { "image_World", "text_Map_Name", "text_MapPass", "btn_AddAndMin", "text_SelectWorldName", "image_GameTitle", "btn_Start" } },
         { "image_LearnSkill", new[] { "text_LearnSkill_Info", "text_LearnSkill_AlreadyLearnLv", "btn_if_HaveWatchAd_ReadomLearn" } },
         { "btn_if_HaveWatchAd_ReadomLearn", new[] { "text_if_HaveWatchAd_ReadomLearn" } },
         { "Image_DestroySkill", new[] { "Content_DestroySkill", "text_AlreadySelect_Destroy", "text_SkillInfo_DestroySkill" } },
         { "Image_ManAllSkill", new[] { "Content_ManAllSkill", "text_ManShuXing", "text_SkillInfo" } },
         { "image_FirstADS", new[] { "text_FirstADS_WatchHowTime" } },
+        { "image_Main", new[] { "image_World", "text_Map_Name", "text_MapPass", "btn_AddAndMin", "text_SelectWorldName", "image_GameTitle", "btn_Start" } },
         { "image_SelectWorld", new[] { "text_selectWorld_Selected" } },
         { "image_XunLian", new[] { "text_XunLian_Gold", "text_XunLian_Lv", "text_XunLian_Price" } },
         { "Image_BuyMan", new[] { "text_Gold_BuyMan", "Image_BuyMan_tMan", "BuyMan_ManInfo", "Content_BuyMan" } },
