@@ -490,6 +490,7 @@ public partial class C_Fight : MonoBehaviour
             {
                 Image_Equip_tMan.sprite = sprite_Boss[which_isU - 197];
             }
+            cleanAllEquipBtn();
             show_All_u_Equip();
             show_how_EquipSuiPian();
         }
@@ -667,6 +668,7 @@ public partial class C_Fight : MonoBehaviour
         click_CloseShowEquipInfo();
         cleanAllEquipBtn();
         show_All_u_Equip();
+        Save();
     }
 
     //装备穿上
