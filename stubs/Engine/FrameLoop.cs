@@ -16,6 +16,8 @@ namespace UnityEngine
         static readonly List<KeyValuePair<double, Object>> delayedDestroys = new List<KeyValuePair<double, Object>>();
         static readonly Dictionary<Type, MethodInfo[]> messages = new Dictionary<Type, MethodInfo[]>();
         static readonly Stopwatch clock = Stopwatch.StartNew();
+        // When the last frame ran; a nested Run (the start's wait) moves it, so its frames are not counted twice.
+        static double last;
 
         /// <summary>Seconds since the loop began, as frames saw it.</summary>
         public static double time { get; private set; }
@@ -110,7 +112,7 @@ namespace UnityEngine
         /// </summary>
         public static void Run(Func<bool> betweenFrames)
         {
-            double last = clock.Elapsed.TotalSeconds;
+            last = clock.Elapsed.TotalSeconds;
             while (!quitRequested)
             {
                 double frame = 1.0 / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60);
