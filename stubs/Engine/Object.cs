@@ -74,7 +74,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (field.IsNotSerialized) continue;
+                    if (field.IsDefined(typeof(NonSerializedAttribute), false)) continue;
                     object value = field.GetValue(from);
                     if (value is Object unityObject && map.TryGetValue(unityObject, out Object mapped)) value = mapped;
                     else if (value is Events.UnityEventBase) value = Activator.CreateInstance(value.GetType());
