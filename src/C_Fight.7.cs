@@ -685,7 +685,7 @@ public partial class C_Fight : MonoBehaviour
         }
         text_InEquipStar[tEquip.whichBuWei].text = tStarName;
 
-        // tEquip_Out subtracts exactly these values and removes these skills, so every tEquip_In
+        // tEquip_Out takes these values and skills off again by rebuilding the fighter, so every tEquip_In
         // must be matched by one tEquip_Out.
         if (tEquip.HpMax != 0)
         {
