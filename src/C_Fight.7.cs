@@ -685,8 +685,7 @@ public partial class C_Fight : MonoBehaviour
         }
         text_InEquipStar[tEquip.whichBuWei].text = tStarName;
 
-        // tEquip_Out takes these values and skills off again by rebuilding the fighter, so every tEquip_In
-        // must be matched by one tEquip_Out.
+        // tEquip_Out takes these values and skills off again by rebuilding the fighter from tEquipIn.
         if (tEquip.HpMax != 0)
         {
             change_HPMax_Main(tFighter[0], tEquip.HpMax);
@@ -720,24 +719,9 @@ public partial class C_Fight : MonoBehaviour
         text_InEquipName[tEquip.whichBuWei].text = "";
         text_InEquipStar[tEquip.whichBuWei].text = "";
 
-        if (tEquip.HpMax != 0)
-        {
-            change_HPMax_Main(tFighter[0], -tEquip.HpMax);
-        }
-        if (tEquip.Power != 0)
-        {
-            change_Power_Main(tFighter[0], -tEquip.Power);
-        }
-        if (tEquip.Crt != 0)
-        {
-            change_Crt_Main(tFighter[0], -tEquip.Crt);
-        }
-        if (tEquip.Evd != 0)
-        {
-            change_Evd_Main(tFighter[0], -tEquip.Evd);
-        }
         // The item's skills were learned as copies, or as levels added to a skill of the same
-        // name, and some changed stats when learned: the fighter is rebuilt from what is still worn.
+        // name, and some changed stats when learned: rather than taking its stats and skills off
+        // one by one, the fighter is rebuilt from what is still worn.
         setU(true);
     }
 

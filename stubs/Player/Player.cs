@@ -93,15 +93,18 @@ public class Player
     public List<Button> RuntimeButtons()
     {
         var buttons = new List<Button>();
-        var output = new StringBuilder();
-        foreach (GameObject root in FrameLoop.sceneRoots) Print(root, 0, output, buttons);
+        Screen(buttons);
         return buttons;
     }
 
     /// <summary>The active objects with their parents, each text as name: text, run-time buttons numbered.</summary>
     public string Show()
     {
-        var buttons = new List<Button>();
+        return Screen(new List<Button>());
+    }
+
+    static string Screen(List<Button> buttons)
+    {
         var output = new StringBuilder();
         foreach (GameObject root in FrameLoop.sceneRoots) Print(root, 0, output, buttons);
         return output.ToString();
