@@ -13,7 +13,6 @@ namespace UnityEngine
 
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-        public override string ToString() { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ")"; }
     }
 
     public struct Vector3
@@ -28,7 +27,6 @@ namespace UnityEngine
         {
             return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
         }
-        public override string ToString() { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ", " + z.ToString("0.00") + ")"; }
     }
 
     public struct Color
@@ -45,12 +43,6 @@ namespace UnityEngine
         public static Color green { get { return new Color(0f, 1f, 0f); } }
         public static Color red { get { return new Color(1f, 0f, 0f); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
-
-        public static bool operator ==(Color x, Color y) { return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a; }
-        public static bool operator !=(Color x, Color y) { return !(x == y); }
-        public override bool Equals(object other) { return other is Color c && this == c; }
-        public override int GetHashCode() { return (r, g, b, a).GetHashCode(); }
-        public override string ToString() { return "RGBA(" + r.ToString("0.000") + ", " + g.ToString("0.000") + ", " + b.ToString("0.000") + ", " + a.ToString("0.000") + ")"; }
     }
 
     public static class Random
@@ -96,15 +88,15 @@ namespace UnityEngine
     {
     }
 
+    // No sound is made: volume and pitch are kept, Play and Stop do nothing.
     public class AudioSource : Behaviour
     {
         float m_Volume = 1f;
 
         public float volume { get { return m_Volume; } set { m_Volume = Math.Clamp(value, 0f, 1f); } }
         public float pitch { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
 
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
+        public void Stop() { }
     }
 }
