@@ -441,7 +441,7 @@ public partial class C_Fight : MonoBehaviour
                 LearnSkill(tFighter[1], tGiveLearnSkill_E(tFighter[1]));
             }
         }
-        if (whichWorld == 1)    //World
+        else if (whichWorld == 1)    //World
         {
             LearnSkill(tFighter[1], new Skill_DaFuZengQiang());
 

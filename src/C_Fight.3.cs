@@ -799,11 +799,16 @@ public partial class C_Fight : MonoBehaviour
         RectTransform rect_Attack = a_Attack.GetComponent<RectTransform>();
         rect_Attack.localScale = new Vector2(2f, 2f);
         rect_Attack.localPosition = Vector2_Man[tAtter.Where];
+        // As with the normal attack, a projectile still flying when the fight level changes deals
+        // no damage.
+        int tFightIsTheFight = EnemyLv;
         Tweener tween = rect_Attack.DOLocalRotate(new Vector3(0, 0, 180), 0.1f, RotateMode.Fast).SetLoops(-1);
         rect_Attack.DOLocalMove(new Vector2(Vector2_Man[tBeAtter.Where].x + UnityEngine.Random.Range(-30, 31), Vector2_Man[tBeAtter.Where].y + UnityEngine.Random.Range(-40, 41)), 1f).SetEase(Ease.InQuad).OnComplete(() =>
         {
-            // Unlike the normal attack, this lands with no fight-level check.
-            CostHP(tBeAtter, tAtter, tDam);
+            if (EnemyLv == tFightIsTheFight)
+            {
+                CostHP(tBeAtter, tAtter, tDam);
+            }
             Timer.Wait(0.1f, () =>
             {
                 tween.Kill();

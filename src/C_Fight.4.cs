@@ -866,8 +866,7 @@ public partial class C_Fight : MonoBehaviour
         {
             image_BuyMan_Boss_tNeedMan[i].gameObject.SetActive(true);
             image_BuyMan_Boss_tNeedMan[i].sprite = sprite_Minion[a_tManNeed[i]];
-            // An unseen requirement is blacked out, a seen but unowned one is shown normally, and
-            // an owned one keeps its current colour.
+            // An unseen requirement is blacked out; a seen one, owned or not, is shown normally.
             if (If_Buy_tMan_Appear[a_tManNeed[i]] == 0)
             {
                 image_BuyMan_Boss_tNeedMan[i].color = new Color(0, 0, 0);
@@ -880,6 +879,7 @@ public partial class C_Fight : MonoBehaviour
             }
             else
             {
+                image_BuyMan_Boss_tNeedMan[i].color = new Color(1, 1, 1);
                 text_BuyMan_Boss_ifHave[i].text = "已拥有";
             }
         }

@@ -102,15 +102,16 @@ public partial class C_Fight : MonoBehaviour
 
     private void Save_Time()
     {
-        string t = DateTime.Now.ToString();
+        string t = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("string_dateTime", t);
     }
 
     private void Load_Time()
     {
         // A missing key parses from an empty string here, so this line relies on Save always
-        // having written string_dateTime before any Load reaches it.
-        DateTime t = System.Convert.ToDateTime(PlayerPrefs.GetString("string_dateTime"));
+        // having written string_dateTime before any Load reaches it. Both sides use the invariant
+        // culture, so a change of language or region between them reads the same moment.
+        DateTime t = System.Convert.ToDateTime(PlayerPrefs.GetString("string_dateTime"), System.Globalization.CultureInfo.InvariantCulture);
         TimeSpan ts = DateTime.Now.Subtract(t);
         // There are 10,000,000 ticks in a second, so an absence of 3 minutes gives 1,800,000,000 /
         // 10,000,000 = 180 seconds.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
@@ -51,12 +52,36 @@ public class AdsSettingsSaveTests
         first.fight.Set("TodayHowTime_AD_GetGold", 4);
         first.fight.Set("time_TodayHowTime_AD_GetGold", 1000);
         first.fight.Save();
-        PlayerPrefs.SetString("string_dateTime", DateTime.Now.AddSeconds(-100).ToString());
+        PlayerPrefs.SetString("string_dateTime", DateTime.Now.AddSeconds(-100).ToString(CultureInfo.InvariantCulture));
         FrameLoop.Step(0);
 
         string screen = Play.Restart().Run("click_show_MakeEquip", "show");
         Assert.Contains("text_AD_GetGold: 今日 4/12", screen);
         Assert.Matches("text_AD_GetGold_CD: 03:(19|20)\\n", screen);
+    }
+
+    [Fact]
+    public void ALoadUnderAnotherLanguageReadsTheTimeOfTheSave()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");   // Buddhist years, day first
+            Player first = Play.NewGame();
+            first.fight.Set("time_AD_GetGold", 300);
+            first.fight.U_AllEquip.Add(first.fight.Get<List<BaseEquip>>("Equip_canBuy_One")[0].Clone());
+            first.fight.Save();
+            FrameLoop.Step(0);
+
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            Player second = Play.Restart();
+            Assert.Matches("text_AD_GetGold_CD: 0(5:00|4:59)\\n", second.Run("click_show_MakeEquip", "show"));
+            Assert.Single(second.fight.U_AllEquip);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
@@ -77,7 +102,7 @@ public class AdsSettingsSaveTests
     public void LoadTimeClampsTheTimeAwayTo25HoursAndResetsTheCountsOfWindowsThatRunOut()
     {
         C_Fight fight = Play.NewGame().fight;
-        PlayerPrefs.SetString("string_dateTime", DateTime.Now.AddDays(-30).ToString());
+        PlayerPrefs.SetString("string_dateTime", DateTime.Now.AddDays(-30).ToString(CultureInfo.InvariantCulture));
         fight.Set("time_AD_GetGold", 90001);
         fight.Set("time_TodayHowTime_AD_GetGold", 90000);
         fight.Set("TodayHowTime_AD_GetGold", 12);
