@@ -3,7 +3,7 @@ using UnityEngine.UI;
 public class Skill_BaoFaNengLiang_Action
 {
     /// <summary>
-    /// Grants the burst at once, then starts the once-per-second drain.
+    /// Grants the burst at once, then starts the once-per-second drain for 10 seconds.
     /// </summary>
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
@@ -20,13 +20,13 @@ public class Skill_BaoFaNengLiang_Action
     }
 
     //循环
-    public void Action_EveryTime(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
+    public void Action_EveryTime(C_Fight tFight, BaseSkill tSkill, BaseMan tMan, int tTimes = 10)
     {
         // EnemyLv serves as the fight identity, so a callback from an earlier fight stops when a
         // new fight begins.
         int tFightIsTheFight = tFight.EnemyLv;
-        // Each tick schedules the next, so the chain runs until the fighter dies, the fight ends
-        // or EnemyLv changes.
+        // Each tick schedules the next, so the chain runs for tTimes ticks unless the fighter dies,
+        // the fight ends or EnemyLv changes first.
         Timer.Wait(1, () =>
         {
 
@@ -36,7 +36,10 @@ public class Skill_BaoFaNengLiang_Action
                 // 1.
                 int a = tSkill.Lv * -20;
                 tFight.ChangeEnergy(tMan, a);
-                Action_EveryTime(tFight, tSkill, tMan);
+                if (tTimes > 1)
+                {
+                    Action_EveryTime(tFight, tSkill, tMan, tTimes - 1);
+                }
                 //伤害统计
                 BaseDamageCensus tDamageCensus = new BaseDamageCensus();
                 tDamageCensus.Name = tSkill.Name;

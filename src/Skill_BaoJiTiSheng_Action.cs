@@ -3,10 +3,10 @@ using UnityEngine.UI;
 public class Skill_BaoJiTiSheng_Action
 {
     /// <summary>
-    /// Applies a flat 6 per call, not scaled by Lv.
+    /// Applies 6 per level of the learned copy.
     /// </summary>
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        tFight.change_Crt(tMan, 6);
+        tFight.change_Crt(tMan, tSkill.Lv * 6);
     }
 }

@@ -4,9 +4,9 @@ public class Skill_DaFuZengQiang_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        // Flat amounts per call, not scaled by Lv.
-        tFight.change_HPMax(tMan, 200);
-        tFight.change_Power(tMan, 4);
+        // Amounts per level of the learned copy.
+        tFight.change_HPMax(tMan, tSkill.Lv * 200);
+        tFight.change_Power(tMan, tSkill.Lv * 4);
 
 
     }

@@ -4,7 +4,7 @@ public class Skill_GongJiTiSheng_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        tFight.change_Power(tMan, 3);
+        tFight.change_Power(tMan, tSkill.Lv * 3);
 
 
     }

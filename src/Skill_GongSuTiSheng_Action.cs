@@ -6,6 +6,6 @@ public class Skill_GongSuTiSheng_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Attack speed is raised through the attack-cooldown stat.
-        tFight.change_AttCD(tMan, 10);
+        tFight.change_AttCD(tMan, tSkill.Lv * 10);
     }
 }

@@ -21,8 +21,8 @@ public class Skill_JianDing_Action
             BaseDamageCensus a = new BaseDamageCensus();
             a.Name = tSkill.Name;
             a.Type = 2;
-            // The statistic records the incoming layer count, not the reduction returned below.
-            a.tNumber = -how;
+            // The statistic records the layers taken off, the reduction returned below.
+            a.tNumber = -returnHow;
             a.otherInfo = "减少负面buff";
             tFight.Fight_Add_OneDamageCensus(a, BeBuffer.Where);
             return returnHow;

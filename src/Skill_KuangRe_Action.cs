@@ -4,8 +4,8 @@ public class Skill_KuangRe_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        tFight.change_Power(tMan, 5);
+        tFight.change_Power(tMan, tSkill.Lv * 5);
         // The max HP reduction is passed as a negative change.
-        tFight.change_HPMax(tMan, -150);
+        tFight.change_HPMax(tMan, tSkill.Lv * -150);
     }
 }

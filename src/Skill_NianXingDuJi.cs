@@ -45,9 +45,9 @@ public class Skill_NianXingDuJi_Action
                 
                 Action(tFight, tSkill, tMan);
 
-                // The action slows by Lv * -2 percent with no multiplier, so the text and the
-                // effect can differ.
+                // The slow takes the same level multiplier as setInfo.
                 int tSpd = tSkill.Lv * -2;
+                tSpd = (int)(tSpd * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
                 tFight.change_AttCD_InTime(tFight.GetThe_DuiShou(tMan), tSpd
                    , 2);
 

@@ -4,6 +4,6 @@ public class Skill_ShanBiTiSheng_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        tFight.change_Evd(tMan, 6);
+        tFight.change_Evd(tMan, tSkill.Lv * 6);
     }
 }

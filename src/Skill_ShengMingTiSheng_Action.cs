@@ -4,7 +4,7 @@ public class Skill_ShengMingTiSheng_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        tFight.change_HPMax(tMan, 180);
+        tFight.change_HPMax(tMan, tSkill.Lv * 180);
 
 
     }

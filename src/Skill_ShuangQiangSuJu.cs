@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class Skill_ShuangQiangSuJi_Action
 {
     /// <summary>
-    /// 每次攻击后15%概率提升5%攻速，持续1秒
+    /// 每次攻击后20%概率提升5%攻速，持续1秒
     /// </summary>
     /// <param name="tFight"></param>
     /// <param name="tSkill"></param>
@@ -16,8 +16,7 @@ public class Skill_ShuangQiangSuJi_Action
     /// <param name="BeDamer"></param>
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        // The roll gives 15%, but the descriptive text says 20%.
-        if (Random.Range(0, 100) < 15)
+        if (Random.Range(0, 100) < 20)
         {
             // A fixed 5 for every level. It is passed to change_AttCD_InTime for 1 second.
             int value = 5;

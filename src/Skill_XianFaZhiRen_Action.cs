@@ -4,9 +4,9 @@ using Object = UnityEngine.Object;
 public class Skill_XianFaZhiRen_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan) {
-        // Random.Range with int arguments excludes the upper bound, so * 201 makes Lv * 200
+        // Random.Range with int arguments excludes the upper bound, so + 1 makes Lv * 200
         // reachable: at Lv 1 the result is 100 to 200.
-        int tHurt = UnityEngine.Random.Range(tSkill.Lv * 100, tSkill.Lv * 201);
+        int tHurt = UnityEngine.Random.Range(tSkill.Lv * 100, tSkill.Lv * 200 + 1);
 
         // The multiplier is applied after rolling, so the range stays consistent with setInfo.
         tHurt = (int)(tHurt * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));

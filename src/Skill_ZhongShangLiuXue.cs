@@ -10,12 +10,12 @@ public class Skill_ZhongShangLiuXue : BaseSkill {
 
     public override void setInfo()
     {
-        // The description uses 12 per level, while Action uses 0.1 per level times the opponent's
-        // wound stacks, so the text and the damage are computed differently.
-        int HowDel = this.Lv * 12;
+        // Action deals 0.1 per level times the opponent's wound stacks, so the text shows that
+        // factor in hundredths.
+        int HowDel = this.Lv * 10;
         HowDel = (int)(HowDel * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        this.Info = "对方身上的重伤会使其受到伤害。每0.4秒对方受到" + (HowDel*0.1) + "倍重伤层数点伤害";
+        this.Info = "对方身上的重伤会使其受到伤害。每0.4秒对方受到" + (HowDel/100.0) + "倍重伤层数点伤害";
     }
 }
 

@@ -394,6 +394,78 @@ public class RunTests
     }
 
     [Fact]
+    public void ASkillLearnedAtALevelGivesThatLevelTimesWhatItsInfoSays()
+    {
+        C_Fight fight = Armed(out BaseMan me, out BaseMan enemy);
+        // At Lv 2, as HpMax Power Crt Evd Attack_CD gained.
+        var cases = new (BaseSkill skill, string gain)[]
+        {
+            (new Skill_ShengMingTiSheng(), "360 0 0 0 0"),
+            (new Skill_GongJiTiSheng(), "0 6 0 0 0"),
+            (new Skill_GongSuTiSheng(), "0 0 0 0 20"),
+            (new Skill_BaoJiTiSheng(), "0 0 12 0 0"),
+            (new Skill_ShanBiTiSheng(), "0 0 0 12 0"),
+            (new Skill_ZhanDouJiQiao(), "0 0 6 6 0"),
+            (new Skill_KuangRe(), "-300 10 0 0 0"),
+            (new Skill_DaFuZengQiang(), "400 8 0 0 0"),
+            (new Skill_JinGongXunLian(), "0 2 0 0 10"),
+        };
+        foreach (var (skill, gain) in cases)
+        {
+            BaseMan man = new BaseMan { isPlayerMan = true, HpMax = 1000, Hp = 1000, Power = 100 };
+            fight.tFighter[0] = man;
+            skill.Lv = 2;
+            fight.Call("LearnSkill", man, skill);
+            Assert.Equal(skill.Name + " " + gain, skill.Name + " " + (man.HpMax - 1000) + " " + (man.Power - 100) + " " + man.Crt + " " + man.Evd + " " + (man.Attack_CD - 100));
+        }
+    }
+
+    [Fact]
+    public void WhatASkillShowsIsWhatItDoes()
+    {
+        C_Fight fight = Armed(out BaseMan me, out BaseMan enemy);
+        // 重伤流血 deals 0.1 a level times the wound stacks, with the level multiplier.
+        BaseSkill bleed = new Skill_ZhongShangLiuXue();
+        bleed.setInfo();
+        Assert.Contains("每0.4秒对方受到0.1倍重伤层数点伤害", bleed.Info);
+        bleed.Lv = 5;
+        bleed.setInfo();
+        Assert.Contains("每0.4秒对方受到0.6倍重伤层数点伤害", bleed.Info);
+
+        // 双枪速击 procs on 20% of attacks: 1000 of 5000 (15% would be 750).
+        BaseSkill guns = new Skill_ShuangQiangSuJi();
+        Assert.Contains("20%概率", guns.Info);
+        for (int i = 0; i < 5000; i++) fight.Spell_AfterDam_One(guns, me, enemy, new BaseDam { HowDam = 1 });
+        int procs = fight.Get<List<BaseDamageCensus>>("DamageCensus_2").Single(c => c.Name == guns.Name).tNumber / 5;
+        Assert.InRange(procs, 875, 1125);
+    }
+
+    [Fact]
+    public void AnEnergyBurstDrainsForTenSecondsOnly()
+    {
+        C_Fight fight = Armed(out BaseMan me, out BaseMan enemy);
+        fight.Spell_FightStart_One(new Skill_BaoFaNengLiang(), me);
+        Assert.Equal(250, me.Energy);
+        FrameLoop.RunFor(11.8);
+        Assert.Equal(250 - 10 * 20, me.Energy);
+    }
+
+    [Fact]
+    public void AFarWorldBossGetsOnlyTheFarWorldsSetUp()
+    {
+        C_Fight fight = Armed(out BaseMan me, out BaseMan enemy);
+        // Pools of one skill that changes no stat when learned, so only the set-up itself shows.
+        fight.Set("allLearnSkill_Legend", new List<BaseSkill> { new Skill_XianFaZhiRen() });
+        fight.Set("allLearnSkill_E", new List<BaseSkill> { new Skill_XianFaZhiRen() });
+        fight.Set("whichWorld", 2);
+        fight.Set("tMap_Select", 1);
+        fight.Call("SetBoss");
+        Assert.Equal(100000 + 200, enemy.HpMax);
+        Assert.Equal(14, enemy.Skills.Single(s => s is Skill_XianFaZhiRen).Lv);
+        Assert.DoesNotContain(enemy.Skills, s => s is Skill_ChiLieDaZhao);
+    }
+
+    [Fact]
     public void LearningAgainStacksLevelsAndTheMaxLevelStopsTheOffer()
     {
         C_Fight fight = Armed(out BaseMan me, out BaseMan enemy);
