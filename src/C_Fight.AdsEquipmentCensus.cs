@@ -156,7 +156,7 @@ public partial class C_Fight : MonoBehaviour
                 TodayHowTime_AD_FirstADS = 0;
             }
             TodayHowTime_AD_FirstADS++;
-            garmevel_load_AD_FirstAD();
+            load_AD_FirstAD();
         }
     }
     #endregion
@@ -184,7 +184,7 @@ public partial class C_Fight : MonoBehaviour
             show_text_if_HaveWatchAd_ReadomLearn();
         }
         show_News("重新随机了可学技能");
-        garmevel_load_AD_RandomLearn();
+        load_AD_RandomLearn();
     }
     private void show_text_if_HaveWatchAd_ReadomLearn()
     {
@@ -255,11 +255,11 @@ public partial class C_Fight : MonoBehaviour
         int tTime_H = 0;
         int tTime_M = 0;
         int tTime_S = 0;
-        string should = "";
+        string tTimeString = "";
         if (how >= 3600)
         {
             tTime_H = how / 3600;
-            should += tTime_H + ":";
+            tTimeString += tTime_H + ":";
             how = how - tTime_H * 3600;
         }
         if (how >= 60)
@@ -267,28 +267,28 @@ public partial class C_Fight : MonoBehaviour
             tTime_M = how / 60;
             if (tTime_M < 10)
             {
-                should += "0" + tTime_M + ":";
+                tTimeString += "0" + tTime_M + ":";
             }
             else
             {
-                should += tTime_M + ":";
+                tTimeString += tTime_M + ":";
             }
             how = how -tTime_M*60;
         }
         else
         {
-            should += "00:";
+            tTimeString += "00:";
         }
         tTime_S = how;
         if (tTime_S < 10)
         {
-            should += "0" + tTime_S;
+            tTimeString += "0" + tTime_S;
         }
         else
         {
-            should += tTime_S;
+            tTimeString += tTime_S;
         }
-        return should;
+        return tTimeString;
     }
     //看广告
     public void click_show_AD_GetGold()
@@ -345,26 +345,26 @@ public partial class C_Fight : MonoBehaviour
             time_TodayHowTime_AD_GetGold = 56600;
         }
         Save();
-        garmevel_load_AD_GetGold();
+        load_AD_GetGold();
     }
     #endregion
 
     private void FirstSet_ADS()
     {
-        garmevel_load_AD_FirstAD();
-        garmevel_load_AD_RandomLearn();
-        garmevel_load_AD_GetGold();
+        load_AD_FirstAD();
+        load_AD_RandomLearn();
+        load_AD_GetGold();
     }
     //加载下一条广告
-    private void garmevel_load_AD_FirstAD()
+    private void load_AD_FirstAD()
     {
         tCSJ_AD.LoadRewardAd(this);
     }
-    private void garmevel_load_AD_RandomLearn()
+    private void load_AD_RandomLearn()
     {
         tCSJ_AD_RandomLearn.LoadRewardAd(this);
     }
-    private void garmevel_load_AD_GetGold()
+    private void load_AD_GetGold()
     {
         tCSJ_AD_GetGold.LoadRewardAd(this);
     }
@@ -593,16 +593,16 @@ public partial class C_Fight : MonoBehaviour
             text_tSelectEquip_Info_texts[2 + has_tEquipShuXing].text = "闪避+" + tEquip.Evd;
             has_tEquipShuXing++;
         }
-        string should = "";
+        string tSkillsInfo = "";
         for (int i = 0; i < tEquip.Skills.Length; i++)
         {
             if (tEquip.Skills[i] != null)
             {
                 tEquip.Skills[i].setInfo();
-                should += tEquip.Skills[i].Name + "Lv" + tEquip.Skills[i].Lv + "：" + tEquip.Skills[i].Info + "\n";
+                tSkillsInfo += tEquip.Skills[i].Name + "Lv" + tEquip.Skills[i].Lv + "：" + tEquip.Skills[i].Info + "\n";
             }
         }
-        text_tSelectEquip_Info_texts[6].text = should;
+        text_tSelectEquip_Info_texts[6].text = tSkillsInfo;
         if (tEquip.isEquiping)
         {
             text_tSelectEquip_Info_texts[9].text = "卸下";

@@ -21,11 +21,11 @@ public partial class C_Fight : MonoBehaviour
 
         if (whichWorld == 2)   //other
         {
-            int rand_manMax;
-            int[] tEnemySetOtherWorldMaxHave = tEnemySet_All_OtherWorld[1];
+            int rand_man;
+            int[] tEnemySetNow = tEnemySet_All_OtherWorld[1];
 
-            rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
-            if (EnemyLv == tEnemySetOtherWorldMaxHave[0] - 1)
+            rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
+            if (EnemyLv == tEnemySetNow[0] - 1)
             {
                 //Boss
                 do
@@ -33,36 +33,36 @@ public partial class C_Fight : MonoBehaviour
                     // Boss entries in the Man_ tables start at index 197, so the sprite index is
                     // shifted back by 197. The reroll keeps the enemy from being the player's own
                     // hero.
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
+                    rand_man = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
                 }
-                while (rand_manMax == which_isU);
-                If_Buy_tMan_Appear[rand_manMax] = 1;
-                image_Enemy.sprite = sprite_Boss[rand_manMax - 197];
+                while (rand_man == which_isU);
+                If_Buy_tMan_Appear[rand_man] = 1;
+                image_Enemy.sprite = sprite_Boss[rand_man - 197];
             }
             else
             {
                 //Minion
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+                    rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
                 }
-                while (rand_manMax == which_isU);
-                image_Enemy.sprite = sprite_Minion[rand_manMax];
-                If_Buy_tMan_Appear[rand_manMax] = 1;
+                while (rand_man == which_isU);
+                image_Enemy.sprite = sprite_Minion[rand_man];
+                If_Buy_tMan_Appear[rand_man] = 1;
             }
 
-            tFighter[1].HpMax = Man_HpMax[rand_manMax];
-            tFighter[1].Power = Man_Power[rand_manMax];
-            tFighter[1].Attack_CD = Man_AttCD[rand_manMax];
-            tFighter[1].Crt = Man_Crt[rand_manMax];
-            tFighter[1].Evd = Man_Evd[rand_manMax];
-            if (Man_Skill_0[rand_manMax] != null)
+            tFighter[1].HpMax = Man_HpMax[rand_man];
+            tFighter[1].Power = Man_Power[rand_man];
+            tFighter[1].Attack_CD = Man_AttCD[rand_man];
+            tFighter[1].Crt = Man_Crt[rand_man];
+            tFighter[1].Evd = Man_Evd[rand_man];
+            if (Man_Skill_0[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_0[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_0[rand_man]);
             }
-            if (Man_Skill_1[rand_manMax] != null)
+            if (Man_Skill_1[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_1[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_1[rand_man]);
             }
 
             // Integer division adds steps. With tEnemySet[3] = 10 at lv 20, this adds 200 + 2 * 10
@@ -123,67 +123,67 @@ public partial class C_Fight : MonoBehaviour
             }
 
             // This is checked after the normal skills, so boss extras stack on top of them.
-            if (EnemyLv == (int)(tEnemySetOtherWorldMaxHave[0] * 0.5) - 1)
+            if (EnemyLv == (int)(tEnemySetNow[0] * 0.5) - 1)
             {
                 SetLittleBoss();
             }
-            else if (EnemyLv == tEnemySetOtherWorldMaxHave[0] - 1)
+            else if (EnemyLv == tEnemySetNow[0] - 1)
             {
                 SetBoss();
             }
         }
         else if (whichWorld == 1)   //world
         {
-            int rand_manMax;
-            int[] tEnemySetOtherWorldMaxHave = tEnemySet_All_OtherWorld[0];
+            int rand_man;
+            int[] tEnemySetNow = tEnemySet_All_OtherWorld[0];
 
-            rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+            rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
             // In the world the mini-boss level also draws from the boss pool.
-            if (EnemyLv == (int)(tEnemySetOtherWorldMaxHave[0] * 0.2) - 1)
+            if (EnemyLv == (int)(tEnemySetNow[0] * 0.2) - 1)
             {
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
+                    rand_man = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
                 }
-                while (rand_manMax == which_isU);
-                If_Buy_tMan_Appear[rand_manMax] = 1;
-                image_Enemy.sprite = sprite_Boss[rand_manMax - 197];
+                while (rand_man == which_isU);
+                If_Buy_tMan_Appear[rand_man] = 1;
+                image_Enemy.sprite = sprite_Boss[rand_man - 197];
             }
-            else if (EnemyLv == tEnemySetOtherWorldMaxHave[0] - 1)
+            else if (EnemyLv == tEnemySetNow[0] - 1)
             {
                 //BOSS
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
+                    rand_man = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
                 }
-                while (rand_manMax == which_isU);
-                If_Buy_tMan_Appear[rand_manMax] = 1;
-                image_Enemy.sprite = sprite_Boss[rand_manMax - 197];
+                while (rand_man == which_isU);
+                If_Buy_tMan_Appear[rand_man] = 1;
+                image_Enemy.sprite = sprite_Boss[rand_man - 197];
             }
             else
             {
                 //Minion
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+                    rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
                 }
-                while (rand_manMax == which_isU);
-                image_Enemy.sprite = sprite_Minion[rand_manMax];
-                If_Buy_tMan_Appear[rand_manMax] = 1;
+                while (rand_man == which_isU);
+                image_Enemy.sprite = sprite_Minion[rand_man];
+                If_Buy_tMan_Appear[rand_man] = 1;
             }
 
-            tFighter[1].HpMax = Man_HpMax[rand_manMax];
-            tFighter[1].Power = Man_Power[rand_manMax];
-            tFighter[1].Attack_CD = Man_AttCD[rand_manMax];
-            tFighter[1].Crt = Man_Crt[rand_manMax];
-            tFighter[1].Evd = Man_Evd[rand_manMax];
-            if (Man_Skill_0[rand_manMax] != null)
+            tFighter[1].HpMax = Man_HpMax[rand_man];
+            tFighter[1].Power = Man_Power[rand_man];
+            tFighter[1].Attack_CD = Man_AttCD[rand_man];
+            tFighter[1].Crt = Man_Crt[rand_man];
+            tFighter[1].Evd = Man_Evd[rand_man];
+            if (Man_Skill_0[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_0[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_0[rand_man]);
             }
-            if (Man_Skill_1[rand_manMax] != null)
+            if (Man_Skill_1[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_1[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_1[rand_man]);
             }
 
             tFighter[1].HpMax += tEnemySet[1] + EnemyLv * tEnemySet[3];
@@ -248,68 +248,68 @@ public partial class C_Fight : MonoBehaviour
                     LearnSkill(tFighter[1], new Skill_GuangZhiDun());
                 }
             }
-            if (EnemyLv == (int)(tEnemySetOtherWorldMaxHave[0] * 0.2) - 1)
+            if (EnemyLv == (int)(tEnemySetNow[0] * 0.2) - 1)
             {
                 SetLittleBoss();
             }
-            else if (EnemyLv == tEnemySetOtherWorldMaxHave[0] - 1)
+            else if (EnemyLv == tEnemySetNow[0] - 1)
             {
                 SetBoss();
             }
         }
         else
         {
-            int rand_manMax;
+            int rand_man;
 
             //tEnemySet.tMaxDuiShou       +tMaxHpAdd       +tPowerAdd              +tMaxHpAdd_ChangePerLv      +tPowerAdd_ChangePerLv 
             int[] tEnemySetNow = tEnemySet_All[tMap_Select];
             //安排boss
-            rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+            rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
             // On main maps the mini-boss still draws a minion.
             if (EnemyLv == (int)(tEnemySetNow[0] * 0.5) - 1)
             {
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+                    rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
                 }
-                while (rand_manMax == which_isU);
-                image_Enemy.sprite = sprite_Minion[rand_manMax];
+                while (rand_man == which_isU);
+                image_Enemy.sprite = sprite_Minion[rand_man];
                 //firstly should buy it   | Or it will error    |   Because will set Energy Value =0   | so if == 0 is No add
-                If_Buy_tMan_Appear[rand_manMax] = 1;
+                If_Buy_tMan_Appear[rand_man] = 1;
             }
             else if (EnemyLv == tEnemySetNow[0] - 1)
             {
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
+                    rand_man = UnityEngine.Random.Range(0, sprite_Boss.Length) + 197;
                 }
-                while (rand_manMax == which_isU);
-                If_Buy_tMan_Appear[rand_manMax] = 1;
-                image_Enemy.sprite = sprite_Boss[rand_manMax - 197];
+                while (rand_man == which_isU);
+                If_Buy_tMan_Appear[rand_man] = 1;
+                image_Enemy.sprite = sprite_Boss[rand_man - 197];
             }
             else
             {
                 do
                 {
-                    rand_manMax = UnityEngine.Random.Range(0, sprite_Minion.Length);
+                    rand_man = UnityEngine.Random.Range(0, sprite_Minion.Length);
                 }
-                while (rand_manMax == which_isU);
-                image_Enemy.sprite = sprite_Minion[rand_manMax];
-                If_Buy_tMan_Appear[rand_manMax] = 1;
+                while (rand_man == which_isU);
+                image_Enemy.sprite = sprite_Minion[rand_man];
+                If_Buy_tMan_Appear[rand_man] = 1;
             }
 
-            tFighter[1].HpMax = Man_HpMax[rand_manMax];
-            tFighter[1].Power = Man_Power[rand_manMax];
-            tFighter[1].Attack_CD = Man_AttCD[rand_manMax];
-            tFighter[1].Crt = Man_Crt[rand_manMax];
-            tFighter[1].Evd = Man_Evd[rand_manMax];
-            if (Man_Skill_0[rand_manMax] != null)
+            tFighter[1].HpMax = Man_HpMax[rand_man];
+            tFighter[1].Power = Man_Power[rand_man];
+            tFighter[1].Attack_CD = Man_AttCD[rand_man];
+            tFighter[1].Crt = Man_Crt[rand_man];
+            tFighter[1].Evd = Man_Evd[rand_man];
+            if (Man_Skill_0[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_0[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_0[rand_man]);
             }
-            if (Man_Skill_1[rand_manMax] != null)
+            if (Man_Skill_1[rand_man] != null)
             {
-                LearnSkill(tFighter[1], Man_Skill_1[rand_manMax]);
+                LearnSkill(tFighter[1], Man_Skill_1[rand_man]);
             }
 
             tFighter[1].HpMax += tEnemySet[1] + EnemyLv * tEnemySet[3];
@@ -587,7 +587,7 @@ public partial class C_Fight : MonoBehaviour
             {
                 // All changes go to the clone, so the caller's tDam, which is also passed to later
                 // spell hooks, keeps its base value.
-                BaseDam hhtDam = tDam.Clone();
+                BaseDam tFinalDam = tDam.Clone();
                 if (tDam.Type == 0)                      //isAttack
                 {
                     // Crit chance is the dealer's Crt minus half the target's. For example, 40 -
@@ -606,13 +606,13 @@ public partial class C_Fight : MonoBehaviour
                             add_crt += (Damer.Crt - 100) * 0.01;
                         }
 
-                        hhtDam.HowDam = (int)(hhtDam.HowDam * add_crt);
-                        hhtDam.isCrt = true;
+                        tFinalDam.HowDam = (int)(tFinalDam.HowDam * add_crt);
+                        tFinalDam.isCrt = true;
                     }
 
                     // This is recorded before evasion, modifiers and Defend, so the census shows
                     // attack damage before mitigation.
-                    addDamageConsus_Attack(hhtDam.HowDam, Damer.Where);
+                    addDamageConsus_Attack(tFinalDam.HowDam, Damer.Where);
 
                     //CalayEvd      |     80%
                     if (Coster.Evd > 80)
@@ -626,66 +626,66 @@ public partial class C_Fight : MonoBehaviour
                             priRate = 0.8;
                         }
 
-                        hhtDam.HowDam = (int)(hhtDam.HowDam * (1 - priRate));
+                        tFinalDam.HowDam = (int)(tFinalDam.HowDam * (1 - priRate));
                     }
                 }
-                int tSpell_ToDamChange_All = Spell_ToDamChangeDam_All(Damer, Coster, hhtDam);
-                int tSpell_BeToDamChange_All = Spell_BeDamChangeDam_All(Damer, Coster, hhtDam);
-                hhtDam.HowDam += tSpell_ToDamChange_All;
-                hhtDam.HowDam -= tSpell_BeToDamChange_All;
+                int tSpell_ToDamChange_All = Spell_ToDamChangeDam_All(Damer, Coster, tFinalDam);
+                int tSpell_BeDamChange_All = Spell_BeDamChangeDam_All(Damer, Coster, tFinalDam);
+                tFinalDam.HowDam += tSpell_ToDamChange_All;
+                tFinalDam.HowDam -= tSpell_BeDamChange_All;
 
 
                 //BeforeCost  |  Defend
                 if (Coster.Buffs[(int)C_Buffs.buff_0_hujia] > 0 && tDam.Type == 0)
                 {
-                    hhtDam.HowDam -= Coster.Buffs[(int)C_Buffs.buff_0_hujia];
+                    tFinalDam.HowDam -= Coster.Buffs[(int)C_Buffs.buff_0_hujia];
 
                     // Each attack that Defend blocks strips 1 plus 10% of the current Defend.
                     // Defend 25 loses 3.
-                    int AllChangeDeadDefnedChange_0 = -1 * (1 + (int)(Coster.Buffs[(int)C_Buffs.buff_0_hujia] * 0.1));
+                    int tDefendChange = -1 * (1 + (int)(Coster.Buffs[(int)C_Buffs.buff_0_hujia] * 0.1));
 
-                    change_Buff(Coster, (int)C_Buffs.buff_0_hujia, AllChangeDeadDefnedChange_0 /*整数换算  个位圆整 always mius 0.9999 <= -1*/);
+                    change_Buff(Coster, (int)C_Buffs.buff_0_hujia, tDefendChange /*整数换算  个位圆整 always mius 0.9999 <= -1*/);
                 }
 
                 if (tDam.Type == 0)
                 {
                     //Random Evd in SelfEvd80
                     //对手命中判断    
-                    bool if_NotShould = false;
+                    bool if_ShanBi = false;
 
-                    int MaxJingLengDing = 80;
+                    int tMaxEvd = 80;
                     // Both Evd values are capped at 80 before the dodge roll. Chance is own Evd
                     // minus half the attacker's, so 60 - 40 * 0.5 = 40%.
-                    int thisSelfEvd = (Coster.Evd > MaxJingLengDing) ? MaxJingLengDing : Coster.Evd;
-                    int DuiScEvd = (Damer.Evd > MaxJingLengDing) ? MaxJingLengDing : Damer.Evd;
+                    int thisSelfEvd = (Coster.Evd > tMaxEvd) ? tMaxEvd : Coster.Evd;
+                    int DuiShouEvd = (Damer.Evd > tMaxEvd) ? tMaxEvd : Damer.Evd;
 
-                    double huaSuan = thisSelfEvd - DuiScEvd * 0.5;
-                    if (huaSuan > MaxJingLengDing)
+                    double huaSuan = thisSelfEvd - DuiShouEvd * 0.5;
+                    if (huaSuan > tMaxEvd)
                     {
-                        huaSuan = MaxJingLengDing;
+                        huaSuan = tMaxEvd;
                     }
 
                     if (UnityEngine.Random.Range(0, 100) < huaSuan)
                     {
-                        if_NotShould = true;
+                        if_ShanBi = true;
                     }
 
-                    if (if_NotShould)
+                    if (if_ShanBi)
                     {
                         // A dodge still deals 1 damage rather than 0.
-                        hhtDam.HowDam = 1;
+                        tFinalDam.HowDam = 1;
                     }
                 }
 
                 // No hit of any type deals less than 1, even after spell modifiers and Defend.
-                if (hhtDam.HowDam < 1)
+                if (tFinalDam.HowDam < 1)
                 {
-                    hhtDam.HowDam = 1;
+                    tFinalDam.HowDam = 1;
                 }
 
 
-                Coster.Hp -= hhtDam.HowDam;
-                show_TMP_InMan(Coster, "-" + hhtDam.HowDam, hhtDam.isCrt, hhtDam.Type);
+                Coster.Hp -= tFinalDam.HowDam;
+                show_TMP_InMan(Coster, "-" + tFinalDam.HowDam, tFinalDam.isCrt, tFinalDam.Type);
 
                 if (tDam.Type == 0)//is Attack
                 {
@@ -694,7 +694,7 @@ public partial class C_Fight : MonoBehaviour
                 else if (tDam.Type == 1)//is ActiSkill
                 {
                     show_DamBoom_InMan(Coster, true);
-                    addDamageConsus_BigSkill(hhtDam.HowDam, Damer.Where);
+                    addDamageConsus_BigSkill(tFinalDam.HowDam, Damer.Where);
                 }
 
                 if (Coster.Hp < 0)
@@ -722,8 +722,8 @@ public partial class C_Fight : MonoBehaviour
                 {
                     // After-damage spells run only while the target survives. A killing blow skips
                     // them.
-                    Spell_AfterDam_All(Damer, Coster, hhtDam);
-                    Spell_AfterBeDam_All(Damer, Coster, hhtDam);
+                    Spell_AfterDam_All(Damer, Coster, tFinalDam);
+                    Spell_AfterBeDam_All(Damer, Coster, tFinalDam);
                 }
 
 
@@ -974,11 +974,11 @@ public partial class C_Fight : MonoBehaviour
         {
             tMan.Energy -= 650;
 
-            BaseDam tDead = new BaseDam();
-            tDead.HowDam = 230 + tMan.Power * 7;
-            tDead.Type = 1;
-            ManAttackOtherMan_BigAtt(tMan, GetThe_DuiShou(tMan), tDead);
-            Spell_AfterSpellBig_All(tMan, GetThe_DuiShou(tMan), tDead);
+            BaseDam tBigDam = new BaseDam();
+            tBigDam.HowDam = 230 + tMan.Power * 7;
+            tBigDam.Type = 1;
+            ManAttackOtherMan_BigAtt(tMan, GetThe_DuiShou(tMan), tBigDam);
+            Spell_AfterSpellBig_All(tMan, GetThe_DuiShou(tMan), tBigDam);
             show_Energy(tMan);
         }
     }
@@ -1018,10 +1018,10 @@ public partial class C_Fight : MonoBehaviour
         {
             // The drop is cut so the stat lands exactly at 0, and the rest becomes debt. Crt 3
             // with -10 returns -3 and adds 7 to the debt.
-            int hhow = 0 - howShuXingNow;
-            int h = -(how - hhow);
-            tMan.ChangeShuXing_YiChu[which] += h;
-            return hhow;
+            int tCanHow = 0 - howShuXingNow;
+            int tYiChu = -(how - tCanHow);
+            tMan.ChangeShuXing_YiChu[which] += tYiChu;
+            return tCanHow;
         }
     }
 
@@ -1058,10 +1058,10 @@ public partial class C_Fight : MonoBehaviour
         {
             // Same rule, but the floor is 1. Attack_CD 4 with -10 returns -3 and adds 7 to the
             // debt.
-            int hhow = 1 - howShuXingNow;
-            int h = -(how - hhow);
-            tMan.ChangeShuXing_YiChu_Attack_CD += h;
-            return hhow;
+            int tCanHow = 1 - howShuXingNow;
+            int tYiChu = -(how - tCanHow);
+            tMan.ChangeShuXing_YiChu_Attack_CD += tYiChu;
+            return tCanHow;
         }
     }
 

@@ -888,17 +888,17 @@ public partial class C_Fight : MonoBehaviour
     {
         // Every required minion must be owned, not just seen. An empty requirement list always
         // passes.
-        bool aWhether = true;
+        bool ifHaveAllNeedMan = true;
         int[] a_tManNeed = BuyBoss_needMan[BuyMan_isShowingWhich - 197];
         for (int i = 0; i < a_tManNeed.Length; i++)
         {
             if (If_Buy_tMan[a_tManNeed[i]] == 0)
             {
-                aWhether = false;
+                ifHaveAllNeedMan = false;
                 break;
             }
         }
-        if (aWhether)
+        if (ifHaveAllNeedMan)
         {
             if (tGold >= BuyMan_Price[BuyMan_isShowingWhich])
             {
