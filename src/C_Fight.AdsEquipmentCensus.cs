@@ -542,7 +542,7 @@ public partial class C_Fight : MonoBehaviour
             tStarName += "★";
         }
         BTN.GetComponent<SelfUI_pf_Equip>().text_tEquipStar.text = tStarName;
-        (BTN.transform as RectTransform).localScale = new Vector2(1f, 1f);
+        BTN.transform.localScale = new Vector2(1f, 1f);
         // The lambda captures this call's tEquip, so each button opens its own item.
         BTN.GetComponent<Button>().onClick.AddListener(() =>
         {

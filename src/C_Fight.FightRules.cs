@@ -935,8 +935,7 @@ public partial class C_Fight : MonoBehaviour
         if (!FightIsEnd)
         {
             //ToHealChange      
-            int tSpell_ToHealChange_All = Spell_ToHealChangeHeal_All(Healer, healHow);
-            healHow += tSpell_ToHealChange_All;
+            healHow += Spell_ToHealChangeHeal_All(Healer, healHow);
 
             // The wound soaks up healing point for point, after heal modifiers. Wound 30 against a heal
             // of 50 clears the wound and heals 20. If the wound is at least the heal, nothing is healed.

@@ -102,8 +102,7 @@ public partial class C_Fight : MonoBehaviour
 
     private void Save_Time()
     {
-        string t = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        PlayerPrefs.SetString("string_dateTime", t);
+        PlayerPrefs.SetString("string_dateTime", DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture));
     }
 
     private void Load_Time()
@@ -222,8 +221,7 @@ public partial class C_Fight : MonoBehaviour
             }
             atEquipSaveData.AllUEquipData.Add(newEquip);
         }
-        string tEquip_SaveInfo = JsonUtility.ToJson(atEquipSaveData);
-        PlayerPrefs.SetString(SavePrefKey, tEquip_SaveInfo);
+        PlayerPrefs.SetString(SavePrefKey, JsonUtility.ToJson(atEquipSaveData));
     }
     
     /// <summary>

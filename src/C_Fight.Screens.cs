@@ -98,8 +98,7 @@ public partial class C_Fight : MonoBehaviour
         a_RT.DOScale(new Vector2(1, 1), 0.3f);
         // The pop-up stays longer for longer text: 1.5 s plus 0.1 s per character, so 20
         // characters last 3.5 s.
-        float T = 1.5f + tNews.Length * 0.1f;
-        Destroy(a_News.gameObject, T);
+        Destroy(a_News.gameObject, 1.5f + tNews.Length * 0.1f);
 
     }
     #endregion
@@ -565,7 +564,7 @@ public partial class C_Fight : MonoBehaviour
                 Color newColor = new Color(color_GameTitle_int[0] / 255.0f, color_GameTitle_int[1] / 255.0f, color_GameTitle_int[2] / 255.0f, 1f);
 
                 image_GameTitle.color = newColor;
-                (btn_Start).image.color = newColor;
+                btn_Start.image.color = newColor;
                 GameTitle_TimeByTimeChangeColor();
             }
 
@@ -652,7 +651,6 @@ public partial class C_Fight : MonoBehaviour
         Image_BuyMan.gameObject.SetActive(true);
         show_BuyMan_Info();
         images_All_Buy_Man = new List<Image>();
-        int Zheng;
         // Catalogue ids 0 to 196 are minions and 197 to 246 are bosses. Tiles are added in id
         // order, so images_All_Buy_Man[id] is the tile for that id, and the purchase and switch
         // handlers rely on this.
@@ -660,9 +658,7 @@ public partial class C_Fight : MonoBehaviour
         {
             Add_BuyManOne(i);
         }
-        Zheng = 0;
-        Zheng = 150;
-        Content_BuyMan.GetComponent<RectTransform>().sizeDelta = new Vector2(596, Zheng + 10 + 7350);
+        Content_BuyMan.GetComponent<RectTransform>().sizeDelta = new Vector2(596, 150 + 10 + 7350);
 
     }
     private void Add_BuyManOne(int which)

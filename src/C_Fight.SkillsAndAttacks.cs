@@ -390,8 +390,7 @@ public partial class C_Fight : MonoBehaviour
         Image tImage_Skill = Instantiate(pf_Image_DestroySkillInfo);
         tImage_Skill.transform.SetParent(Content_DestroySkill.transform);
         tImage_Skill.GetComponent<SkillInfo_SelfUI>().text_Name.text = tSkill.Name;
-        string tLv = "";
-        tImage_Skill.GetComponent<SkillInfo_SelfUI>().text_Lv.text = tLv;
+        tImage_Skill.GetComponent<SkillInfo_SelfUI>().text_Lv.text = "";
         tImage_Skill.GetComponent<SkillInfo_SelfUI>().isWhich = isWhich;
         tImage_Skill.color = Color.green;
         tImage_Skill.GetComponent<RectTransform>().localScale = new Vector2(1f, 1f);

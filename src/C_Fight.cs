@@ -388,15 +388,11 @@ public partial class C_Fight : MonoBehaviour
             LearnSkill(tFighter[0], Man_Skill_1[which_isU]);
         }
         // Training slots 0 to 3 feed max HP, power, crit and evasion, in that order.
-        int XunLian1_Lv = XunLian_Lv[0];
-        int XunLian3_Lv = XunLian_Lv[1];
-        int XunLian5_Lv = XunLian_Lv[2];
-        int XunLian7_Lv = XunLian_Lv[3];
         // Training is applied after the base stats and skills and before equipment.
-        change_HPMax(tFighter[0], XunLian1_Lv);
-        change_Power(tFighter[0], XunLian3_Lv);
-        change_Crt(tFighter[0], XunLian5_Lv);
-        change_Evd(tFighter[0], XunLian7_Lv);
+        change_HPMax(tFighter[0], XunLian_Lv[0]);
+        change_Power(tFighter[0], XunLian_Lv[1]);
+        change_Crt(tFighter[0], XunLian_Lv[2]);
+        change_Evd(tFighter[0], XunLian_Lv[3]);
 
         if (ifEquip)
         {
