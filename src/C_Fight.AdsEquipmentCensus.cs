@@ -951,7 +951,7 @@ public partial class C_Fight : MonoBehaviour
     {
         // who 0 fills lists 0–2 and who 1 fills lists 3–5; any other value is dropped. Types
         // outside 0–2 go to the type-2 list.
-        if (who == 0)
+        if (who == (int)Where.U)
         {
             List<BaseDamageCensus> tDCs;
             switch (tDC.Type)
@@ -985,7 +985,7 @@ public partial class C_Fight : MonoBehaviour
             {
                 tDCs.Add(tDC);
             }
-        } else if (who == 1)
+        } else if (who == (int)Where.E)
         {
             List<BaseDamageCensus> tDCs;
             switch (tDC.Type)

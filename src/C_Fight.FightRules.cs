@@ -16,7 +16,7 @@ public partial class C_Fight : MonoBehaviour
         tFighter[1] = new BaseMan();
 
         tFighter[1].isPlayerMan = false;
-        tFighter[1].Where = 1;
+        tFighter[1].Where = (int)Where.E;
         tFighter[1].isLive = true;
 
         if (whichWorld == 2)   //other
@@ -583,7 +583,7 @@ public partial class C_Fight : MonoBehaviour
         {
             // While Buffs[2] is positive, a plain attack (Type 0) deals nothing and removes one
             // holy shield stack instead. Other damage types still land.
-            if (Coster.Buffs[2] <= 0 || tDam.Type != 0)
+            if (Coster.Buffs[(int)C_Buffs.buff_2_shengdun] <= 0 || tDam.Type != 0)
             {
                 // All changes go to the clone, so the caller's tDam, which is also passed to later
                 // spell hooks, keeps its base value.
@@ -709,7 +709,7 @@ public partial class C_Fight : MonoBehaviour
                 {
                     Coster.isLive = false;
                     // Where 1 is the enemy, so its death wins the fight.
-                    if (Coster.Where == 1)//Who isLoss
+                    if (Coster.Where == (int)Where.E)//Who isLoss
                     {
                         FightWin();
                     }

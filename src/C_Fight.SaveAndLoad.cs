@@ -114,7 +114,7 @@ public partial class C_Fight : MonoBehaviour
         TimeSpan ts = DateTime.Now.Subtract(t);
         // There are 10,000,000 ticks in a second, so an absence of 3 minutes gives 1,800,000,000 /
         // 10,000,000 = 180 seconds.
-        long d = ts.Ticks / (10000000);//得到过去了多少秒
+        long d = ts.Ticks / TimeSpan.TicksPerSecond;//得到过去了多少秒
         // The elapsed seconds are clamped to 90000, which is 25 hours. A long absence therefore
         // never subtracts more than that from any timer, and the (int) casts below cannot
         // overflow.

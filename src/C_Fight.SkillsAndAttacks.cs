@@ -724,7 +724,7 @@ public partial class C_Fight : MonoBehaviour
     public BaseMan GetThe_DuiShou(BaseMan tMan)
     {
         // Where 0 maps to tFighter[1]. Any other value maps to tFighter[0].
-        if (tMan.Where == 0)
+        if (tMan.Where == (int)Where.U)
         {
             return tFighter[1];
         }

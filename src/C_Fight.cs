@@ -601,16 +601,16 @@ public partial class C_Fight : MonoBehaviour
     }
     public void OneDuDam(BaseMan BeDuer, BaseMan MakeDuer)
     {
-        if (BeDuer.Buffs[1] > 0)
+        if (BeDuer.Buffs[(int)C_Buffs.buff_1_duzhuang] > 0)
         {
             BaseDam tempDam = new BaseDam();
-            tempDam.HowDam = BeDuer.Buffs[1];
+            tempDam.HowDam = BeDuer.Buffs[(int)C_Buffs.buff_1_duzhuang];
             tempDam.Type = 3;
             CostHP(BeDuer, MakeDuer, tempDam);
             // Poison deals its whole stack, then the stack drops by 3 plus 10% of itself. A stack
             // of 50 deals 50 and drops by 8 to 42; a stack of 9 drops by 3.
-            int howX = -(3 + (int)(BeDuer.Buffs[1] * 0.1));
-            change_Buff(BeDuer, 1, howX);
+            int howX = -(3 + (int)(BeDuer.Buffs[(int)C_Buffs.buff_1_duzhuang] * 0.1));
+            change_Buff(BeDuer, (int)C_Buffs.buff_1_duzhuang, howX);
             // Poison damage is logged under the fighter who applied it, not the one who took it.
             addDamageConsus_Du(tempDam.HowDam, MakeDuer.Where);
         }
