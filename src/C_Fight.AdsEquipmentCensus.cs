@@ -945,7 +945,7 @@ public partial class C_Fight : MonoBehaviour
 
 
     /// <summary>
-    /// 0是女，1是男
+    /// 0为U，1为E
     /// </summary>
     public void Fight_Add_OneDamageCensus(BaseDamageCensus tDC,int who)
     {
