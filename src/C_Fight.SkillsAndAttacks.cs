@@ -508,10 +508,10 @@ public partial class C_Fight : MonoBehaviour
             {
                 if (whichWorld == 2)
                 {
-                    int[] tKingEnemySet = tEnemySet_All_OtherWorld[1];
-                    // Legendary stage at half the first tKingEnemySet value, rounded down, minus
+                    int[] tEnemySetNow = tEnemySet_All_OtherWorld[1];
+                    // Legendary stage at half the first tEnemySetNow value, rounded down, minus
                     // one. For example, 20 gives EnemyLv 9 and 15 gives 6.
-                    if (EnemyLv == (int)(tKingEnemySet[0] * 0.5) - 1)
+                    if (EnemyLv == (int)(tEnemySetNow[0] * 0.5) - 1)
                     {
                         tLearnSkills[a] = tGiveLearnSkill_Legend(tFighter[0]);
                     }
@@ -534,10 +534,10 @@ public partial class C_Fight : MonoBehaviour
                 }
                 else
                 {
-                    int[] tKingEnemySet = tEnemySet_All[tMap_Select];
+                    int[] tEnemySetNow = tEnemySet_All[tMap_Select];
                     if (tMap_Select >= 2 && tMap_Select < 5)
                     {
-                        if (EnemyLv == (int)(tKingEnemySet[0] * 0.5) - 1)
+                        if (EnemyLv == (int)(tEnemySetNow[0] * 0.5) - 1)
                         {
                             tLearnSkills[a] = tGiveLearnSkill_Legend(tFighter[0]);
                         }
