@@ -30,18 +30,18 @@ public class BaseEquip
 
     public BaseEquip Clone()
     {
-        BaseEquip AportN = new BaseEquip();
-        AportN.Name = Name;
-        AportN.Id = Id;
-        AportN.Info = Info;
+        BaseEquip tEquip = new BaseEquip();
+        tEquip.Name = Name;
+        tEquip.Id = Id;
+        tEquip.Info = Info;
 
-        AportN.Star = Star;
+        tEquip.Star = Star;
 
-        AportN.HpMax = HpMax;
-        AportN.Power = Power;
-        AportN.Attack_CD = Attack_CD;
-        AportN.Crt = Crt;
-        AportN.Evd = Evd;
+        tEquip.HpMax = HpMax;
+        tEquip.Power = Power;
+        tEquip.Attack_CD = Attack_CD;
+        tEquip.Crt = Crt;
+        tEquip.Evd = Evd;
 
 		// Writes into the clone's own three-slot array, so Skills must keep length three. Empty
 		// slots stay null.
@@ -49,17 +49,17 @@ public class BaseEquip
 		{
             if (Skills[i] != null)
             {
-                AportN.Skills[i] = Skills[i].Clone();
+                tEquip.Skills[i] = Skills[i].Clone();
             }
             else
 			{
-                AportN.Skills[i] = null;
+                tEquip.Skills[i] = null;
             }
         }
 
-        AportN.whichBuWei = whichBuWei;
-        AportN.isEquiping = isEquiping;
+        tEquip.whichBuWei = whichBuWei;
+        tEquip.isEquiping = isEquiping;
 
-        return AportN;
+        return tEquip;
     }
 }

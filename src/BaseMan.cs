@@ -72,53 +72,53 @@ public class BaseMan
     /// </summary>
     public BaseMan Clone()
     {
-        BaseMan AportN = new BaseMan();
-        AportN.Name = Name;
-        AportN.Id = Id;
+        BaseMan tMan = new BaseMan();
+        tMan.Name = Name;
+        tMan.Id = Id;
      
-        AportN.Info = Info;
+        tMan.Info = Info;
 
-        AportN.Lv = Lv;
+        tMan.Lv = Lv;
       
-        AportN.HpMax = HpMax;
-        AportN.Hp = Hp;
-        AportN.Power = Power;
-        AportN.Attack_CD = Attack_CD;
-        AportN.Crt = Crt;
-        AportN.Evd = Evd;
-        AportN.Energy = Energy;
-        AportN.XuanYun = XuanYun;
+        tMan.HpMax = HpMax;
+        tMan.Hp = Hp;
+        tMan.Power = Power;
+        tMan.Attack_CD = Attack_CD;
+        tMan.Crt = Crt;
+        tMan.Evd = Evd;
+        tMan.Energy = Energy;
+        tMan.XuanYun = XuanYun;
         //数组整体精准赋值
         for (int i = 0; i < Buffs.Length; ++i)
         {
             // The clone's Buffs has four slots, so Buffs must keep length four.
-            AportN.Buffs[i] = Buffs[i];
+            tMan.Buffs[i] = Buffs[i];
         }
 
-        AportN.Where = Where;
-        AportN.isLive = isLive;
+        tMan.Where = Where;
+        tMan.isLive = isLive;
         
         //CV_List
-        foreach (var isSpell_Man in Skills)
+        foreach (var tSkill in Skills)
         {
             // Null skills are dropped, so the clone's list can be shorter and indexes can shift.
-            if (isSpell_Man != null)
+            if (tSkill != null)
             {
                 // BaseSkill.Clone is shallow, so each cloned skill's Owner still refers to the
                 // source man.
-                AportN.Skills.Add(isSpell_Man.Clone());
+                tMan.Skills.Add(tSkill.Clone());
             }
         }
 
-        AportN.isPlayerMan = isPlayerMan;
+        tMan.isPlayerMan = isPlayerMan;
         
         // The target array has three slots, so ChangeShuXing_YiChu must keep length three.
         for (int i = 0; i < ChangeShuXing_YiChu.Length; ++i)
         {
-            AportN.ChangeShuXing_YiChu[i] = ChangeShuXing_YiChu[i];
+            tMan.ChangeShuXing_YiChu[i] = ChangeShuXing_YiChu[i];
         }
 
-        AportN.ChangeShuXing_YiChu_Attack_CD = ChangeShuXing_YiChu_Attack_CD;
-        return AportN;
+        tMan.ChangeShuXing_YiChu_Attack_CD = ChangeShuXing_YiChu_Attack_CD;
+        return tMan;
     }
 }
