@@ -16,8 +16,7 @@ public class Spell_EveryTime
     {
         // The switch compares the full string ordinally, so a name with extra whitespace or a
         // different character form will not match any case.
-        string tStr = tSkill.Name;
-        switch (tStr)
+        switch (tSkill.Name)
         {
             case "回血":
                 {

@@ -12,10 +12,9 @@ public class Spell_FightStart
     /// </summary>
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        string tStr = tSkill.Name;
         // Names listed here must differ from names meant for other triggers only if a skill should
         // fire at fight start alone; the same name in two dispatchers runs in both.
-        switch (tStr)
+        switch (tSkill.Name)
         {
             case "亢奋":
                 {

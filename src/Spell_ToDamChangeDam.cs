@@ -15,8 +15,7 @@ public class Spell_ToDamChangeDam
         int tHow = 0;
         {
             // These four cases run for every damage type, before the type-specific groups below.
-            string tStr = tSkill.Name;
-            switch (tStr)
+            switch (tSkill.Name)
             {
                 case "增伤":
                     {
@@ -49,8 +48,7 @@ public class Spell_ToDamChangeDam
         {
             // A name matched in the first group and again here would have its first result
             // overwritten, because each assignment replaces tHow rather than adding to it.
-            string tStr = tSkill.Name;
-            switch (tStr)
+            switch (tSkill.Name)
             {
 
                 case "暴伤":
@@ -109,8 +107,7 @@ public class Spell_ToDamChangeDam
         }
         if (tDam.Type == 1)
         {
-            string tStr = tSkill.Name;
-            switch (tStr)
+            switch (tSkill.Name)
             {
                 case "大型伤害":
                     {

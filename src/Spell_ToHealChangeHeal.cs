@@ -9,8 +9,7 @@ public class Spell_ToHealChangeHeal
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan BeHealer, int HowHeal)
     {
         int tHow = 0;
-        string tStr = tSkill.Name;
-        switch (tStr)
+        switch (tSkill.Name)
         {
             case "治疗加成":
                 {

@@ -9,8 +9,7 @@ public class Spell_WhenEnemyAtt
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Speller, BaseMan BeSpeller, BaseDam tDam)
     {
-        string tStr = tSkill.Name;
-        switch (tStr)
+        switch (tSkill.Name)
         {
             case "感应之击":
                 {

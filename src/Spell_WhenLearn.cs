@@ -11,10 +11,9 @@ public class Spell_WhenLearn
     /// </summary>
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
-        string tStr = tSkill.Name;
         // Each matching case builds a new handler and runs it once, so learning the same skill
         // again calls the handler again.
-        switch (tStr)
+        switch (tSkill.Name)
         {
             case "生命提升":
                 {
