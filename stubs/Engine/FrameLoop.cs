@@ -90,7 +90,7 @@ namespace UnityEngine
                 delayedDestroys.Remove(due);
                 Object.Destroy(due.Value);
             }
-            PlayerPrefs.Flush();
+            PlayerPrefs.Save();
         }
 
         static void Call(MethodInfo method, MonoBehaviour behaviour)
@@ -123,7 +123,7 @@ namespace UnityEngine
                 double left = frame - (clock.Elapsed.TotalSeconds - now);
                 if (left > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(left));
             }
-            PlayerPrefs.Flush();
+            PlayerPrefs.Save();
         }
 
         /// <summary>Runs frames in real time for the given seconds.</summary>

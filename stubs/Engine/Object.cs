@@ -169,7 +169,7 @@ namespace UnityEngine
             return default(T);
         }
 
-        public IEnumerable<Component> GetComponents() { return components.ToArray(); }
+        public Component[] GetComponents(Type type) { return components.FindAll(type.IsInstanceOfType).ToArray(); }
 
         internal void MarkDestroyed()
         {

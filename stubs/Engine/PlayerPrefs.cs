@@ -48,7 +48,7 @@ namespace UnityEngine
         }
 
         /// <summary>Writes the keys to the file if any changed since the last write.</summary>
-        public static void Flush()
+        public static void Save()
         {
             if (!dirty) return;
             Directory.CreateDirectory(Path.GetDirectoryName(path));

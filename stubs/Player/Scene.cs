@@ -169,7 +169,7 @@ public static class Scene
 
     static UnityEngine.Object Part(GameObject go, Type type)
     {
-        return type == typeof(GameObject) ? go : (UnityEngine.Object)go.GetComponents().Where(c => type.IsInstanceOfType(c)).First();
+        return type == typeof(GameObject) ? go : go.GetComponents(type).First();
     }
 
     // An object of the field's type; a prefab also gets its parts, and each of its own UI fields
