@@ -18,8 +18,7 @@ public class Equip_YuanGuYaoJi : BaseEquip
         Crt = 0;
         Evd = 0;
         // The skill level is fixed at 1; nothing here is random.
-        int tLv = 1;
         //初始化这个装备附赠的技能
-        Skills[0] = new Skill_YuanGuKangTi(tLv);
+        Skills[0] = new Skill_YuanGuKangTi(1);
     }
 }
