@@ -33,7 +33,7 @@ public class Skill_PiFuTuDu_Action : object
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Buff index 1 is used for poison here, and the stack count comes from the scaled
             // level.
-            tFight.change_Buff(Damer, 1, tNum);
+            tFight.change_Buff(Damer, (int)C_Buffs.buff_1_duzhuang, tNum);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;

@@ -23,7 +23,7 @@ public class Skill_PoJiaGongJi_Action
         num = (int)((double)num * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         // Buff slot 0 is treated as armour here, as the description states.
-        tFight.change_Buff(BeDamer, 0, num);
+        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_0_hujia, num);
 
         //统计伤害
         BaseDamageCensus tDamageCensus = new BaseDamageCensus();

@@ -7,7 +7,7 @@ public class Skill_QiangXianZhiShang_Action
         int a = tSkill.Lv * 230;
         a = (int)(a * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
         // Buff id 3 is heavy wound, matching the text; the layers go on the opponent.
-        tFight.change_Buff(tFight.GetThe_DuiShou(tMan), 3, a);
+        tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_3_zhongshang, a);
         //伤害统计
         BaseDamageCensus tDamageCensus = new BaseDamageCensus();
         tDamageCensus.Name = tSkill.Name;

@@ -18,7 +18,7 @@ public class Skill_QingYouFengYin_Action
             tFight.ChangeEnergy(BeDamer, tEnergy);
             // Buff slot 3 receives the same positive amount that was drained. The description
             // calls this equal-value grievous wound.
-            tFight.change_Buff(BeDamer, 3, -tEnergy);
+            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_3_zhongshang, -tEnergy);
 
             //统计伤害
             BaseDamageCensus tDamageCensus = new BaseDamageCensus();

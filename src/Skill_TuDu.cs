@@ -25,7 +25,7 @@ public class Skill_TuDu_Action
         //减少血量
         tFight.CostHP(BeDamer, Damer, tBaseDam);
         //加上同等层毒
-        tFight.change_Buff(BeDamer, 1, value);
+        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, value);
 
         //统计伤害
         BaseDamageCensus tDamageCensus = new BaseDamageCensus();

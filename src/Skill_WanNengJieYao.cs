@@ -32,8 +32,8 @@ public class Skill_WanNengJieYao_Action {
                 int HowDelTime = tSkill.Lv * -5;
                 HowDelTime = (int)(HowDelTime * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-                tFight.change_Buff(tMan, 1, HowDelTime);
-                tFight.change_Buff(tMan, 3, HowDelTime);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_1_duzhuang, HowDelTime);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_3_zhongshang, HowDelTime);
 
                 // Stun is reduced by 0.02 seconds per level, scaled by the same level multiplier
                 // as the stacks.

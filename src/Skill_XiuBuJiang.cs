@@ -29,7 +29,7 @@ public class Skill_XiuBuJiang_Action : object
         {
             int tNum = tSkill.Lv;
             // Buff index 0 is armour, given to the fighter that was hit.
-            tFight.change_Buff(BeDamer, 0, tNum);
+            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_0_hujia, tNum);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;

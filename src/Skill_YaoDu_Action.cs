@@ -12,7 +12,7 @@ public class Skill_YaoDu_Action
             int tHurt = tSkill.Lv;
             tHurt = (int)(tHurt * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Buff id 1 is poison, matching the text; the layers go on the opponent.
-            tFight.change_Buff(tFight.GetThe_DuiShou(BeHealer), 1, tHurt);
+            tFight.change_Buff(tFight.GetThe_DuiShou(BeHealer), (int)C_Buffs.buff_1_duzhuang, tHurt);
             BaseDamageCensus tDamageCensus = new BaseDamageCensus();
             tDamageCensus.Name = tSkill.Name;
             tDamageCensus.Type = 2;

@@ -37,7 +37,7 @@ public class Skill_YingJiHuDun_Action : object
             int tNum = tSkill.Lv * 8;
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Armour uses buff index 0.
-            tFight.change_Buff(BeDamer, 0, tNum);
+            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_0_hujia, tNum);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;

@@ -22,7 +22,7 @@ public class Skill_ZhiShangGongJi_Action
         value = (int)((double)value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         // Slot 3 is the grievous wound buff, the same one Skill_QingYouFengYin uses.
-        tFight.change_Buff(BeDamer, 3, value);
+        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_3_zhongshang, value);
 
         //统计伤害
         BaseDamageCensus tDamageCensus = new BaseDamageCensus();

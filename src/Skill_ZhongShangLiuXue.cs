@@ -29,7 +29,7 @@ public class Skill_ZhongShangLiuXue_Action {
             {
                 // Damage is 0.1 times level times the opponent's wound stacks (Buffs[3]),
                 // truncated to int; level 1 with 25 stacks gives 2, and no stacks gives 0.
-                int HowDamMax = (int)(tSkill.Lv * 0.1*tFight.GetThe_DuiShou(tMan).Buffs[3]);
+                int HowDamMax = (int)(tSkill.Lv * 0.1*tFight.GetThe_DuiShou(tMan).Buffs[(int)C_Buffs.buff_3_zhongshang]);
                 HowDamMax = (int)(HowDamMax * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 BaseDam tDam = new BaseDam();

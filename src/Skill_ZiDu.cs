@@ -27,12 +27,12 @@ public class Skill_ZiDu_Action {
             {
                 int HowDel = tSkill.Lv;
                 // Adds Lv poison stacks (buff 1) to the opponent.
-                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), 1, HowDel);
+                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, HowDel);
 
                 int HowSet = tSkill.Lv*5;
                 // Adds 5 wound stacks per level (buff 3); level 2 gives 2 poison and 10 wounds
                 // every 0.25 seconds.
-                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), 3, HowSet);
+                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_3_zhongshang, HowSet);
 
                 // Re-arms the 0.25-second timer; the loop stops once the guard fails.
                 this.Action(tFight, tSkill,tMan);
