@@ -21,7 +21,7 @@ public class Skill_PiFuTuDu : BaseSkill
     }
 }
 
-public class Skill_PiFuTuDu_Action : object
+public class Skill_PiFuTuDu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

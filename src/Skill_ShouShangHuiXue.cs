@@ -21,7 +21,7 @@ public class Skill_ShouShangHuiXue : BaseSkill
     }
 }
 
-public class Skill_ShouShangHuiXue_Action : object
+public class Skill_ShouShangHuiXue_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

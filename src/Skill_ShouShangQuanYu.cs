@@ -21,7 +21,7 @@ public class Skill_ShouShangQuanYu : BaseSkill
     }
 }
 
-public class Skill_ShouShangQuanYu_Action : object
+public class Skill_ShouShangQuanYu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

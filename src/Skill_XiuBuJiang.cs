@@ -20,7 +20,7 @@ public class Skill_XiuBuJiang : BaseSkill
     }
 }
 
-public class Skill_XiuBuJiang_Action : object
+public class Skill_XiuBuJiang_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -23,7 +23,7 @@ public class Skill_YiJiBiSha : BaseSkill
 /// <summary>
 /// Returns 0 when the roll misses.
 /// </summary>
-public class Skill_YiJiBiSha_Action : object
+public class Skill_YiJiBiSha_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

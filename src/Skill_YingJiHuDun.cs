@@ -23,7 +23,7 @@ public class Skill_YingJiHuDun : BaseSkill
     }
 }
 
-public class Skill_YingJiHuDun_Action : object
+public class Skill_YingJiHuDun_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

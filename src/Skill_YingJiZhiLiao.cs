@@ -20,7 +20,7 @@ public class Skill_YingJiZhiLiao : BaseSkill
     }
 }
 
-public class Skill_YingJiZhiLiao_Action : object
+public class Skill_YingJiZhiLiao_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

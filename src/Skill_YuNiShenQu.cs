@@ -20,7 +20,7 @@ public class Skill_YuNiShenQu : BaseSkill
     }
 }
 
-public class Skill_YuNiShenQu_Action : object
+public class Skill_YuNiShenQu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -19,7 +19,7 @@ public class Skill_ZhenCi : BaseSkill
     }
 }
 
-public class Skill_ZhenCi_Action : object
+public class Skill_ZhenCi_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -21,7 +21,7 @@ public class Skill_ZhongJi : BaseSkill
     }
 }
 
-public class Skill_ZhongJi_Action : object
+public class Skill_ZhongJi_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
