@@ -20,7 +20,7 @@ public class Skill_PoJiaGongJi_Action
         int num = tSkill.Lv * -1;
         // The armour reduction is scaled by the advancement multiplier. It stays negative, so
         // change_Buff removes stacks from the target.
-        num = (int)((double)num * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         // Buff slot 0 is treated as armour here, as the description states.
         tFight.change_Buff(BeDamer, (int)C_Buffs.buff_0_hujia, num);
@@ -52,7 +52,7 @@ public class Skill_PoJiaGongJi : BaseSkill
     {
         var num = Lv;
         // Same formula as Action, so the displayed number of stacks matches what is applied.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每次攻击，额外减少对方{num}层护甲";
     }

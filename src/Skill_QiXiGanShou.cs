@@ -37,7 +37,7 @@ public class Skill_QiXiGanShou_Action
             {
                 // Reads the opponent's Power at each tick, so attack stolen or gained elsewhere
                 // changes the heal.
-                int tNumber = (int)(tFight.GetThe_DuiShou(tMan).Power * tSkill.Lv);
+                int tNumber = tFight.GetThe_DuiShou(tMan).Power * tSkill.Lv;
                 tNumber = (int)(tNumber * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 tFight.HealHP(tMan, tNumber);

@@ -25,7 +25,7 @@ public class Skill_QiangZhuangKangYa_Action
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
         // Health fraction divided by 10; full health gives 0.1.
-        double tBuLeiNumber = ((double)BeDamer.Hp / (double)BeDamer.HpMax) / 10.0;
+        double tBuLeiNumber = ((double)BeDamer.Hp / BeDamer.HpMax) / 10.0;
         tBuLeiNumber *= 1.5 * tSkill.Lv;
         // e.g. Lv 2 at full health gives 0.3, so 100 damage loses 30; at half health it loses 15.
         int getNum = (int)(tDam.HowDam * tBuLeiNumber);

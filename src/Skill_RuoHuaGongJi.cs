@@ -21,7 +21,7 @@ public class Skill_RuoHuaGongJi_Action
             int value = tSkill.Lv * -1;
             // The attack reduction is scaled by the advancement multiplier and stays negative, so
             // the target's attack drops for 2 seconds.
-            value = (int)((double)value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            value = (int)(value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             tFight.change_Power_InTime(BeDamer, value, 2);
 
@@ -54,7 +54,7 @@ public class Skill_RuoHuaGongJi : BaseSkill
     {
         var num = Lv;
         // Must match the scaling in Action so the displayed attack loss is accurate.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每次攻击有7%概率降低对方{num}点攻击力，持续2秒";
     }

@@ -27,7 +27,7 @@ public class Skill_ShengMingGeDang_Action
         if (BeDamer.Hp >= 300)
         {
             // Whole 300-health steps; e.g. 950 health at Lv 2 gives 3 * 2 = 6.
-            int getNum = (int)BeDamer.Hp / 300 * tSkill.Lv;
+            int getNum = BeDamer.Hp / 300 * tSkill.Lv;
             getNum = (int)(getNum * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Caps the reduction at half the hit; e.g. a 10 damage hit loses at most 5.
             if (getNum > tDam.HowDam * 0.5) getNum = (int)(tDam.HowDam * 0.5);

@@ -24,7 +24,7 @@ public class Skill_ShiDuShu_Action
             int blood = (int)(tSkill.Lv * 0.2 * tDam.HowDam);
             // The advancement multiplier is applied after the first truncation, so small heals can
             // already be 0 at this point.
-            blood = (int)((double)blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            blood = (int)(blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             //加血
             tFight.HealHP(Damer, blood);

@@ -21,7 +21,7 @@ public class Skill_TuDuWuQi_Action
             int value = tSkill.Lv * 3;
             // The damage is 3 per level, scaled by the advancement multiplier and truncated to an
             // int.
-            value = (int)((double)value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            value = (int)(value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             BaseDam tBaseDam = new BaseDam();
             tBaseDam.HowDam = value;
@@ -57,7 +57,7 @@ public class Skill_TuDuWuQi : BaseSkill
     {
         var num = Lv * 3; ;
         // Same formula as Action, so the shown damage matches what is dealt.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"攻击时60%概率额外造成{num}点毒伤害";
     }

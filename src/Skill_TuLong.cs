@@ -17,7 +17,7 @@ public class Skill_TuLong_Action
     {
         // The damage is 0.3% of the target's maximum HP per level, truncated. For example, 1000
         // HpMax at level 2 gives 6. Below roughly 334 HpMax at level 1 it deals 0.
-        int blood = (int)(BeDamer.HpMax * 0.003 * (double)tSkill.Lv);
+        int blood = (int)(BeDamer.HpMax * 0.003 * tSkill.Lv);
 
         BaseDam tBaseDam = new BaseDam();
         tBaseDam.HowDam = blood;

@@ -11,10 +11,10 @@ public class Skill_WanNengJieYao:BaseSkill {
     public override void setInfo()
     {
         int HowDelTime = this.Lv * 5;
-        HowDelTime =(int)(HowDelTime*( 1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowDelTime =(int)(HowDelTime*( 1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         double HowDelXuanYAn = this.Lv * 0.02;
-        HowDelXuanYAn = (double)(HowDelXuanYAn * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowDelXuanYAn = HowDelXuanYAn * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
 
         this.Info = "每0.6秒，减少" + HowDelTime + "层中毒，重伤，和" + HowDelXuanYAn + "秒眩晕";
     }
@@ -30,7 +30,7 @@ public class Skill_WanNengJieYao_Action {
                 // Negative stack counts remove layers; with the multiplier term at zero, level 2
                 // gives -10 to poison (1) and wounds (3).
                 int HowDelTime = tSkill.Lv * -5;
-                HowDelTime = (int)(HowDelTime * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDelTime = (int)(HowDelTime * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 tFight.change_Buff(tMan, (int)C_Buffs.buff_1_duzhuang, HowDelTime);
                 tFight.change_Buff(tMan, (int)C_Buffs.buff_3_zhongshang, HowDelTime);
@@ -38,7 +38,7 @@ public class Skill_WanNengJieYao_Action {
                 // Stun is reduced by 0.02 seconds per level, scaled by the same level multiplier
                 // as the stacks.
                 double HowDelXuanYAn = tSkill.Lv * -0.02;
-                HowDelXuanYAn = (double)(HowDelXuanYAn * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDelXuanYAn = HowDelXuanYAn * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
                 tFight.change_XuanYun(tMan, HowDelXuanYAn);
 
                 // The next tick is scheduled before the census is written; the chain continues

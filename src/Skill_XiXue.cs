@@ -21,7 +21,7 @@ public class Skill_XiXue_Action
             int blood = tSkill.Lv * 7;
             // The heal is 7 per level, scaled by the advancement multiplier. It is truncated to an
             // int before HealHP is called.
-            blood = (int)((double)blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            blood = (int)(blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             //加血
             tFight.HealHP(Damer, blood);
@@ -55,7 +55,7 @@ public class Skill_XiXue : BaseSkill
     {
         var num = Lv * 7;
         // Same formula as Action, so the description shows the real heal.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每次攻击，30%概率回复{num}点血量";
     }

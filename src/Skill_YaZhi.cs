@@ -12,6 +12,6 @@ public class Skill_YaZhi : BaseSkill
 
     public override void setInfo() {
         // 0.5 seconds per level: Lv 2 gives 1 second.
-        Info = "战斗开始时，眩晕对方" + ((double)Lv * 0.5) + "秒";
+        Info = "战斗开始时，眩晕对方" + (Lv * 0.5) + "秒";
     }
 }

@@ -27,7 +27,7 @@ public class Skill_YouShiNianYa_Action
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
         // At full HP and Lv 1 this gives 0.2, so a 100-damage hit adds 20. It falls to 0 at 0 HP.
-        double num = (double)Damer.Hp / (double)Damer.HpMax / 10d * 2d * tSkill.Lv;
+        double num = (double)Damer.Hp / Damer.HpMax / 10d * 2d * tSkill.Lv;
         // Truncated before tier scaling.
         int tNum = (int)(tDam.HowDam * num);
         tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));

@@ -17,7 +17,7 @@ public class Skill_YuanGuXiXue_Action
     {
         // The heal is 30% of the damage just dealt, truncated. For example, 17 damage heals 5, and
         // damage under 4 heals 0.
-        int blood = (int)((double)tDam.HowDam * 0.3);
+        int blood = (int)(tDam.HowDam * 0.3);
 
         //加血
         tFight.HealHP(Damer, blood);

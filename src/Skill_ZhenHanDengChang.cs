@@ -12,6 +12,6 @@ public class Skill_ZhenHanDengChang : BaseSkill
     }
 
     public override void setInfo() {
-        Info = "战斗开始时，眩晕对方" + ((double)Lv*1.5) + "秒";
+        Info = "战斗开始时，眩晕对方" + (Lv*1.5) + "秒";
     }
 }

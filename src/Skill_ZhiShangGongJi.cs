@@ -19,7 +19,7 @@ public class Skill_ZhiShangGongJi_Action
         int value = tSkill.Lv * 5;
         // The stacks are 5 per level, scaled by the advancement multiplier. They are applied on
         // every attack with no chance roll.
-        value = (int)((double)value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        value = (int)(value * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         // Slot 3 is the grievous wound buff, the same one Skill_QingYouFengYin uses.
         tFight.change_Buff(BeDamer, (int)C_Buffs.buff_3_zhongshang, value);
@@ -51,7 +51,7 @@ public class Skill_ZhiShangGongJi : BaseSkill
     {
         var num = Lv * 5;
         // Same formula as Action, so the stack count shown matches what is applied.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每次攻击对对方施加{num}层重伤";
     }

@@ -13,7 +13,7 @@ public class Skill_ZhongShangLiuXue : BaseSkill {
         // Action deals 0.1 per level times the opponent's wound stacks, so the text shows that
         // factor in hundredths.
         int HowDel = this.Lv * 10;
-        HowDel = (int)(HowDel * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowDel = (int)(HowDel * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "对方身上的重伤会使其受到伤害。每0.4秒对方受到" + (HowDel/100.0) + "倍重伤层数点伤害";
     }
@@ -30,7 +30,7 @@ public class Skill_ZhongShangLiuXue_Action {
                 // Damage is 0.1 times level times the opponent's wound stacks (Buffs[3]),
                 // truncated to int; level 1 with 25 stacks gives 2, and no stacks gives 0.
                 int HowDamMax = (int)(tSkill.Lv * 0.1*tFight.GetThe_DuiShou(tMan).Buffs[(int)C_Buffs.buff_3_zhongshang]);
-                HowDamMax = (int)(HowDamMax * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDamMax = (int)(HowDamMax * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 BaseDam tDam = new BaseDam();
                 tDam.HowDam = HowDamMax;

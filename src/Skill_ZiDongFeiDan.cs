@@ -13,7 +13,7 @@ public class Skill_ZiDongFeiDan : BaseSkill {
         // The multiplier 1 + Lv/JinJieNeedLv*JinJieBeiShu grows with level; if both constants were
         // 10 and 1, level 5 would give 60*1.5 = 90.
         int HowBuff = this.Lv * 12;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每0.4秒对对手造成"+ HowBuff + "点伤害";
     }
@@ -30,7 +30,7 @@ public class Skill_ZiDongFeiDan_Action {
                 int HowDamMax = tSkill.Lv * 12;
                 // Flat 12 damage per level before the multiplier, recomputed every tick so level
                 // changes take effect on the next shot.
-                HowDamMax = (int)(HowDamMax * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDamMax = (int)(HowDamMax * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 BaseDam tDam = new BaseDam();
                 tDam.HowDam = HowDamMax;

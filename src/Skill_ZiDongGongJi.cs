@@ -14,7 +14,7 @@ public class Skill_ZiDongGongJi:BaseSkill {
     public override void setInfo()
     {
         int HowAdd = this.Lv;
-        HowAdd = (int)(HowAdd * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowAdd = (int)(HowAdd * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每秒额外攻击"+ HowAdd + "次";
     }
@@ -31,7 +31,7 @@ public class Skill_ZiDongGongJi_Action {
                 int HowAdd = tSkill.Lv;
                 // The int cast truncates, so the multiplier adds an attack only once level times
                 // the multiplier passes the next whole number.
-                HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 // Each extra attack is a full OneAttack against the opponent, so it can fire that
                 // attacker's on-hit skills.

@@ -15,7 +15,7 @@ public class Skill_ZiDongJiGuang:BaseSkill {
         // Percent of the opponent's maximum HP, cast to int before it is shown, so it matches the
         // Action truncation.
         int HowDel = this.Lv;
-        HowDel = (int)(HowDel * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowDel = (int)(HowDel * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每0.8秒对对手造成其" + HowDel + "%最大生命值点伤害";
     }
@@ -34,7 +34,7 @@ public class Skill_ZiDongJiGuang_Action {
                 int HowDamMax = (int)(tFight.GetThe_DuiShou(tMan).HpMax * 0.01*tSkill.Lv);
                 // The multiplier is applied after the first truncation, so small values can round
                 // down twice.
-                HowDamMax= (int)(HowDamMax * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDamMax= (int)(HowDamMax * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 BaseDam tDam = new BaseDam();
                 tDam.HowDam = HowDamMax;

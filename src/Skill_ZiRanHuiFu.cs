@@ -24,7 +24,7 @@ public class Skill_ZiRanHuiFu_Action {
             {
                 // Heals a flat 2 HP per level with no multiplier, matching setInfo; level 3 heals
                 // 6 every 0.5 seconds.
-                int HowDel =(int)(2* tSkill.Lv) ;
+                int HowDel = 2 * tSkill.Lv;
                 tFight.HealHP(tMan, HowDel);
 
                 // Re-arms the half-second timer; the census logs the attempted heal, not the

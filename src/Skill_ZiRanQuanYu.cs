@@ -13,7 +13,7 @@ public class Skill_ZiRanQuanYu:BaseSkill {
     public override void setInfo()
     {
         int HowDel = this.Lv ;
-        HowDel = (int)(HowDel * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowDel = (int)(HowDel * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每0.6秒恢复自身"+ HowDel + "%最大生命值点血量";
     }
@@ -30,7 +30,7 @@ public class Skill_ZiRanQuanYu_Action {
                 // One percent of the owner's HpMax per level, truncated; 500 max HP at level 2
                 // gives 10 before the multiplier.
                 int HowDel = (int)(tMan.HpMax * tSkill.Lv*0.01);
-                HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 // The census logs this computed heal amount, not whatever HealHP actually restores
                 // at full HP.
