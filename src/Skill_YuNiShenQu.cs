@@ -29,8 +29,7 @@ public class Skill_YuNiShenQu_Action
         {
             // Negative to reduce the attacker's attack speed for 2 seconds.
             int tNum = tSkill.Lv * -1;
-            System.Double tValue = 2f;
-            tFight.change_AttCD_InTime(Damer, tNum, tValue);
+            tFight.change_AttCD_InTime(Damer, tNum, 2);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;
