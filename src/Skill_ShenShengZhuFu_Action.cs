@@ -7,14 +7,10 @@ public class Skill_ShenShengZhuFu_Action
     {
         // Each stat is raised by Lv*10% of its current value, truncated; HpMax 1000 at Lv 1 gives
         // 100.
-        int a = (int)(tMan.HpMax * tSkill.Lv * 0.1);
-        tFight.change_HPMax(tMan, a);
-        int b = (int)(tMan.Power * tSkill.Lv * 0.1);
-        tFight.change_Power(tMan, b);
-        int c = (int)(tMan.Crt * tSkill.Lv * 0.1);
-        tFight.change_Crt(tMan, c);
-        int d = (int)(tMan.Evd * tSkill.Lv * 0.1);
-        tFight.change_Evd(tMan, d);
+        tFight.change_HPMax(tMan, (int)(tMan.HpMax * tSkill.Lv * 0.1));
+        tFight.change_Power(tMan, (int)(tMan.Power * tSkill.Lv * 0.1));
+        tFight.change_Crt(tMan, (int)(tMan.Crt * tSkill.Lv * 0.1));
+        tFight.change_Evd(tMan, (int)(tMan.Evd * tSkill.Lv * 0.1));
         //伤害统计
         BaseDamageCensus tDamageCensus = new BaseDamageCensus();
         tDamageCensus.Name = tSkill.Name;
