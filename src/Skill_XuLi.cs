@@ -11,10 +11,10 @@ public class Skill_XuLi : BaseSkill
     }
 
     public override void setInfo() {
-        int tAdd_Fal = Lv * 9;
+        int tAdd_Att = Lv * 9;
 
-        tAdd_Fal = (int)(tAdd_Fal * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        tAdd_Att = (int)(tAdd_Att * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗开始5秒后，本场战斗获得" + tAdd_Fal + "点攻击力";
+        Info = "战斗开始5秒后，本场战斗获得" + tAdd_Att + "点攻击力";
     }
 }

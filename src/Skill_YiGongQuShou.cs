@@ -11,10 +11,10 @@ public class Skill_YiGongQuShou : BaseSkill
     }
 
     public override void setInfo() {
-        int tadd_Add_MaxHp = Lv * 8;
+        int tAdd_MaxHp = Lv * 8;
 
-        tadd_Add_MaxHp = (int)(tadd_Add_MaxHp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        tAdd_MaxHp = (int)(tAdd_MaxHp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗开始时，每有1点攻击力，本场战斗获得" + tadd_Add_MaxHp + "点最大生命值";
+        Info = "战斗开始时，每有1点攻击力，本场战斗获得" + tAdd_MaxHp + "点最大生命值";
     }
 }

@@ -13,10 +13,10 @@ public class Skill_YiShouQuGong : BaseSkill
     /// Displays the attack gained per 400 max HP.
     /// </summary>
     public override void setInfo() {
-        int tAdd_Fal = Lv;
+        int tAdd_Att = Lv;
 
-        tAdd_Fal = (int)(tAdd_Fal * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        tAdd_Att = (int)(tAdd_Att * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗开始时，每有400点最大生命值，本场战斗获得" + tAdd_Fal + "点攻击力";
+        Info = "战斗开始时，每有400点最大生命值，本场战斗获得" + tAdd_Att + "点攻击力";
     }
 }
