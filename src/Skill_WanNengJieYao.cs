@@ -10,13 +10,13 @@ public class Skill_WanNengJieYao:BaseSkill {
 
     public override void setInfo()
     {
-        int HowDelTime = this.Lv * 5;
-        HowDelTime =(int)(HowDelTime*( 1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        int HowDel = this.Lv * 5;
+        HowDel =(int)(HowDel*( 1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        double HowDelXuanYAn = this.Lv * 0.02;
-        HowDelXuanYAn = HowDelXuanYAn * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
+        double HowDelXuanYun = this.Lv * 0.02;
+        HowDelXuanYun = HowDelXuanYun * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
 
-        this.Info = "每0.6秒，减少" + HowDelTime + "层中毒，重伤，和" + HowDelXuanYAn + "秒眩晕";
+        this.Info = "每0.6秒，减少" + HowDel + "层中毒，重伤，和" + HowDelXuanYun + "秒眩晕";
     }
 }
 
@@ -29,17 +29,17 @@ public class Skill_WanNengJieYao_Action {
             {
                 // Negative stack counts remove layers; with the multiplier term at zero, level 2
                 // gives -10 to poison (1) and wounds (3).
-                int HowDelTime = tSkill.Lv * -5;
-                HowDelTime = (int)(HowDelTime * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                int HowDel = tSkill.Lv * -5;
+                HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-                tFight.change_Buff(tMan, (int)C_Buffs.buff_1_duzhuang, HowDelTime);
-                tFight.change_Buff(tMan, (int)C_Buffs.buff_3_zhongshang, HowDelTime);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_1_duzhuang, HowDel);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_3_zhongshang, HowDel);
 
                 // Stun is reduced by 0.02 seconds per level, scaled by the same level multiplier
                 // as the stacks.
-                double HowDelXuanYAn = tSkill.Lv * -0.02;
-                HowDelXuanYAn = HowDelXuanYAn * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
-                tFight.change_XuanYun(tMan, HowDelXuanYAn);
+                double HowDelXuanYun = tSkill.Lv * -0.02;
+                HowDelXuanYun = HowDelXuanYun * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu);
+                tFight.change_XuanYun(tMan, HowDelXuanYun);
 
                 // The next tick is scheduled before the census is written; the chain continues
                 // until the owner dies or the fight changes.

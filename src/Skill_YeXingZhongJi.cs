@@ -26,10 +26,10 @@ public class Skill_YeXingZhongJi_Action {
         Timer.Wait(3.0, ()=> {
             if (tMan.isLive && (!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight))
             {
-                double HowDelTime = tSkill.Lv * 0.5;
+                double tStunTime = tSkill.Lv * 0.5;
 
                 // The stun goes to the opponent returned by GetThe_DuiShou, not to the owner.
-                tFight.change_XuanYun(tFight.GetThe_DuiShou(tMan), HowDelTime);
+                tFight.change_XuanYun(tFight.GetThe_DuiShou(tMan), tStunTime);
 
                 // Re-arms the 3-second timer; the loop stops once the owner dies, the fight ends
                 // or the enemy level changes.
