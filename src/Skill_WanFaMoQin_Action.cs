@@ -34,7 +34,7 @@ public class Skill_WanFaMoQin_Action {
             // returns 0.
             if(tDam.Type==2 || tDam.Type==3)
             {
-                int use = 99999;
+                int getNum = 99999;
 
                 BaseDamageCensus a = new BaseDamageCensus();
                 a.Name = tSkill.Name;
@@ -45,7 +45,7 @@ public class Skill_WanFaMoQin_Action {
                 a.otherInfo = "减少伤害";
                 tFight.Fight_Add_OneDamageCensus(a, BeDamer.Where);
 
-                return use;
+                return getNum;
             }
             return 0;
         }
