@@ -10,7 +10,7 @@ public class Skill_ShengMingYiJi : BaseSkill
     {
         Name = "生命溢击";
         Id = 130;
-        Type = 11; ;
+        Type = 11;
 
         Info = "每当累积回复足100血量时，对对方造成20点伤害";
     }

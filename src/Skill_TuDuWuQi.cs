@@ -55,7 +55,7 @@ public class Skill_TuDuWuQi : BaseSkill
 
     public override void setInfo()
     {
-        var num = Lv * 3; ;
+        var num = Lv * 3;
         // Same formula as Action, so the shown damage matches what is dealt.
         num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 

@@ -10,7 +10,7 @@ public class Skill_YaoDu : BaseSkill
     {
         Name = "药毒";
         Id = 81;
-        Type = 11; ;
+        Type = 11;
      
         Info = "每当你回血时，80%概率使对方中1层毒";
     }

@@ -10,7 +10,7 @@ public class Skill_ZhiLiaoJiaCheng : BaseSkill
     {
         Name = "治疗加成";
         Id = 80;
-        Type = 11; ;
+        Type = 11;
      
         Info = "你的所有回血效果+2";
     }
