@@ -25,7 +25,7 @@ public class Skill_BaoShang : BaseSkill
 /// <summary>
 /// The caller adds the returned value to the hit.
 /// </summary>
-public class Skill_BaoShang_Action : object
+public class Skill_BaoShang_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -17,7 +17,7 @@ public class Skill_ChiLieDaZhao : BaseSkill
     }
 }
 
-public class Skill_ChiLieDaZhao_Action : object
+public class Skill_ChiLieDaZhao_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

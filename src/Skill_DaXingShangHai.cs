@@ -19,7 +19,7 @@ public class Skill_DaXingShangHai : BaseSkill
     }
 }
 
-public class Skill_DaXingShangHai_Action : object
+public class Skill_DaXingShangHai_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -22,7 +22,7 @@ public class Skill_GongYuFang : BaseSkill
     }
 }
 
-public class Skill_GongYuFang_Action : object
+public class Skill_GongYuFang_Action
 {
     /// <summary>
     /// Called when this fighter attacks. On a 30% roll it returns the bonus added to the outgoing

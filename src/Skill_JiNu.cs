@@ -22,7 +22,7 @@ public class Skill_JiNu : BaseSkill
     }
 }
 
-public class Skill_JiNu_Action : object
+public class Skill_JiNu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

@@ -21,7 +21,7 @@ public class Skill_JingJue : BaseSkill
     }
 }
 
-public class Skill_JingJue_Action : object
+public class Skill_JingJue_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

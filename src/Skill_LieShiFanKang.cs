@@ -22,7 +22,7 @@ public class Skill_LieShiFanKang : BaseSkill
     }
 }
 
-public class Skill_LieShiFanKang_Action : object
+public class Skill_LieShiFanKang_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

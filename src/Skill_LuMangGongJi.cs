@@ -24,7 +24,7 @@ public class Skill_LuMangGongJi : BaseSkill
 /// On a 70% roll this returns bonus damage. Otherwise it deals damage to the attacker and returns
 /// 0.
 /// </summary>
-public class Skill_LuMangGongJi_Action : object
+public class Skill_LuMangGongJi_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

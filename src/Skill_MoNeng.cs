@@ -20,7 +20,7 @@ public class Skill_MoNeng : BaseSkill
     }
 }
 
-public class Skill_MoNeng_Action : object
+public class Skill_MoNeng_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

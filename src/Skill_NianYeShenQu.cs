@@ -21,7 +21,7 @@ public class Skill_NianYeShenQu : BaseSkill
     }
 }
 
-public class Skill_NianYeShenQu_Action : object
+public class Skill_NianYeShenQu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {

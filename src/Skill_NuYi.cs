@@ -21,7 +21,7 @@ public class Skill_NuYi : BaseSkill
     }
 }
 
-public class Skill_NuYi_Action : object
+public class Skill_NuYi_Action
 {
     /// <summary>
     /// Outgoing bonus of 5 per level, always applied.
