@@ -11,7 +11,7 @@ public class Skill_CiLiao : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv * 5;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每当你造成伤害，20%概率你回复"+ HowBuff + "点血量";
     }
@@ -24,9 +24,9 @@ public class Skill_CiLiao_Action {
 		// A 20% chance per damage event to heal the attacker.
 		if(Random.Range(0, 100) < 20)
         {
-            int HowDel = (int)(tSkill.Lv * 5);
+            int HowDel = tSkill.Lv * 5;
             // The same level multiplier as setInfo, so the description and the heal agree.
-            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             tFight.HealHP(Damer, HowDel);
 
             BaseDamageCensus a = new BaseDamageCensus();

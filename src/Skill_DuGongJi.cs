@@ -11,7 +11,7 @@ public class Skill_DuGongJi : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv ;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "普通攻击80%概率使对方中"+ HowBuff + "层毒";
     }
@@ -27,7 +27,7 @@ public class Skill_DuGongJi_Action {
             int HowFei = tSkill.Lv ;
             // Poison stacks scale with level and the multiplier; the int cast means stacks rise
             // only at whole-number steps.
-            HowFei = (int)(HowFei * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowFei = (int)(HowFei * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             // Buff 1 (poison) goes onto the target being hit.
             tFight.change_Buff(BeDamer, 1, HowFei);

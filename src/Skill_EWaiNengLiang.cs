@@ -11,7 +11,7 @@ public class Skill_EWaiNengLiang : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv * 10;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "普通攻击有30%概率获得额外"+ HowBuff + "点能量";
     }
@@ -26,7 +26,7 @@ public class Skill_EWaiNengLiang_Action {
         {
             int HowAdd = tSkill.Lv*10 ;
             // The same multiplier as setInfo; level 1 grants 10 energy before scaling.
-            HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             // Energy goes to the attacker.
             tFight.ChangeEnergy(Damer, HowAdd);

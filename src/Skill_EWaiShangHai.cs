@@ -11,7 +11,7 @@ public class Skill_EWaiShangHai : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv * 7;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "普通攻击有30%概率造成额外"+ HowBuff + "点伤害";
     }
@@ -25,7 +25,7 @@ public class Skill_EWaiShangHai_Action {
 		if(Random.Range(0, 100) < 30)
         {
             int HowDel = tSkill.Lv *7;
-            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             // A separate damage object is built so the triggering tDam is left unchanged.
             BaseDam tTemDam = new BaseDam();

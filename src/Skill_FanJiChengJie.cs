@@ -13,7 +13,7 @@ public class Skill_FanJiChengJie_Action
     public void Action_AfterBeDam(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
         // Accumulates 25% of each hit, truncated per hit. Hits under 4 damage add nothing.
-        tSkill.SpellCount += (int)((double)tDam.HowDam * 0.25);
+        tSkill.SpellCount += (int)(tDam.HowDam * 0.25);
     }
 
     /// <summary>
@@ -33,9 +33,9 @@ public class Skill_FanJiChengJie_Action
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // Stored damage × 1.5, truncated, then scaled by the advancement multiplier.
-                int tBlood = (int)((double)tSkill.SpellCount * 1.5);
+                int tBlood = (int)(tSkill.SpellCount * 1.5);
 
-                tBlood = (int)((double)tBlood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                tBlood = (int)(tBlood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 // With nothing stored, the tick deals no damage but still reschedules.
                 if (tBlood > 0)

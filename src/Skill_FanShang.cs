@@ -19,7 +19,7 @@ public class Skill_FanShang_Action
         {
             // Reflected damage is 7 per level, scaled by the advancement multiplier.
             int blood = tSkill.Lv * 7;
-            blood = (int)((double)blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            blood = (int)(blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             BaseDam tBaseDam = new BaseDam();
             tBaseDam.HowDam = blood;
@@ -54,7 +54,7 @@ public class Skill_FanShang : BaseSkill
     public override void setInfo()
     {
         var num = Lv * 7;
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"受到普通攻击时30%概率反击{num}点伤害";
     }

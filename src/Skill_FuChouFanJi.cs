@@ -23,7 +23,7 @@ public class Skill_FuChouFanJi_Action
             // the attacker.
             int blood = tSkill.Lv * 80;
 
-            blood = (int)((double)blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            blood = (int)(blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             BaseDam tBaseDam = new BaseDam();
             tBaseDam.HowDam = blood;
@@ -58,7 +58,7 @@ public class Skill_FuChouFanJi : BaseSkill
     public override void setInfo()
     {
         var num = Lv * 80;
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每受到30次伤害，对对方造成{num}点伤害";
     }

@@ -12,7 +12,7 @@ public class Skill_GongJiZhiDun : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv * 1;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每次攻击有8%概率获得"+ HowBuff + "层圣盾";
     }
@@ -26,7 +26,7 @@ public class Skill_GongJiZhiDun_Action {
 		if(Random.Range(0, 100) < 8)
         {
             int HowAdd = tSkill.Lv * 1;
-            HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Buff 2 (holy shield) is added to the attacker, not the target.
             tFight.change_Buff(Damer, 2, HowAdd);
 

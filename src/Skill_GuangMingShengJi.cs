@@ -11,7 +11,7 @@ public class Skill_GuangMingShengJi : BaseSkill {
     public override void setInfo()
     {
         int HowBuff = this.Lv;
-        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + (double)this.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         this.Info = "每次攻击50%概率造成额外"+ HowBuff + "点伤害。然后该伤害提升"+ HowBuff + "点";
     }
@@ -26,7 +26,7 @@ public class Skill_GuangMingShengJi_Action {
 			// Damage grows by Lv for every earlier proc stored in SpellCount; level 1 deals 1, 2,
 			// 3 and so on over successive procs.
 			int HowDel =tSkill.Lv +tSkill.Lv * tSkill.SpellCount;
-            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / (double)C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowDel = (int)(HowDel * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             BaseDam tTemDam = new BaseDam();
             tTemDam.HowDam = HowDel;

@@ -20,7 +20,7 @@ public class Skill_HuiGuangFanZhao_Action
             // multiplier. For example, 1000 HpMax at level 1 heals 250.
             int blood = (int)(BeDamer.HpMax * tSkill.Lv * 0.25);
 
-            blood = (int)((double)blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            blood = (int)(blood * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             //加血
             tFight.HealHP(BeDamer, blood);
 
@@ -53,7 +53,7 @@ public class Skill_HuiGuangFanZhao : BaseSkill
     {
         var num = Lv * 25;
         // Same scaling as Action, but applied to the percentage shown in the text.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"当生命降到15%以下时，回复{num}%生命（每场战斗只发动一次）";
     }

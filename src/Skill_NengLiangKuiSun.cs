@@ -21,7 +21,7 @@ public class Skill_NengLiangKuiSun_Action
             int tEnergy = tSkill.Lv * -7;
             // The base drain of -7 per level is scaled by the same advancement multiplier that
             // setInfo uses. The value stays negative, so ChangeEnergy lowers the target's energy.
-            tEnergy = (int)((double)tEnergy * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            tEnergy = (int)(tEnergy * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             tFight.ChangeEnergy(BeDamer, tEnergy);
 
@@ -56,7 +56,7 @@ public class Skill_NengLiangKuiSun : BaseSkill
         var num = Lv * 7;
         // Must stay in step with the formula in Action so the description matches the actual
         // drain.
-        num = (int)((double)num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        num = (int)(num * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         Info = $"每次攻击有40%概率减少对方{num}点能量";
     }

@@ -38,7 +38,7 @@ public class Skill_NianXingDuJi_Action
         {
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
             {
-                int tNumber = (int)(tSkill.Lv );
+                int tNumber = tSkill.Lv;
                 tNumber = (int)(tNumber * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
                 // Buff 1 is the same stack type that Skill_JieDu removes.
                 tFight.change_Buff(tFight.GetThe_DuiShou(tMan), 1, tNumber);
