@@ -32,7 +32,7 @@ public class Skill_DuDianXin_Action
                     if (!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
                     {
                         //施加中毒
-                        tFight.change_Buff(Damer, 1, how);
+                        tFight.change_Buff(Damer, (int)C_Buffs.buff_1_duzhuang, how);
 
                         //统计中毒
                         BaseDamageCensus tBaseDamageCensus = new BaseDamageCensus();

@@ -30,7 +30,7 @@ public class Skill_DuGongJi_Action {
             HowFei = (int)(HowFei * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             // Buff 1 (poison) goes onto the target being hit.
-            tFight.change_Buff(BeDamer, 1, HowFei);
+            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
 
             BaseDamageCensus a = new BaseDamageCensus();
             a.Name = tSkill.Name;

@@ -34,7 +34,7 @@ public class Skill_DuYao_Action {
                     // the second application still lands if the attacker dies.
                     if((!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight))
                     {
-                        tFight.change_Buff(BeDamer, 1, HowFei);
+                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
 
                         BaseDamageCensus a = new BaseDamageCensus();
                         a.Name = tSkill.Name;

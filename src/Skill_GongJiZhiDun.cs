@@ -28,7 +28,7 @@ public class Skill_GongJiZhiDun_Action {
             int HowAdd = tSkill.Lv * 1;
             HowAdd = (int)(HowAdd * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
             // Buff 2 (holy shield) is added to the attacker, not the target.
-            tFight.change_Buff(Damer, 2, HowAdd);
+            tFight.change_Buff(Damer, (int)C_Buffs.buff_2_shengdun, HowAdd);
 
             BaseDamageCensus a = new BaseDamageCensus();
             a.Name = tSkill.Name;

@@ -11,7 +11,7 @@ public class Skill_JianDing_Action
         
 
 
-        if (whichBuff == 1 || whichBuff == 3)
+        if (whichBuff == (int)C_Buffs.buff_1_duzhuang || whichBuff == (int)C_Buffs.buff_3_zhongshang)
         {
             
             // Worked example: at Lv 2 the applied layers drop by 6.

@@ -34,7 +34,7 @@ public class Skill_JieDu_Action
             {
                 // A negative amount, so change_Buff removes stacks rather than adding them.
                 int tNumber = tSkill.Lv * -1;
-                tFight.change_Buff(tMan, 1, tNumber);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_1_duzhuang, tNumber);
 
                 Action(tFight, tSkill, tMan);
 

@@ -69,7 +69,7 @@ public class Skill_JueDiQiuSheng_Action
                     // with kind 0.
                     int ShangDian_Number = tSkill.Lv;
                     ShangDian_Number = (int)(ShangDian_Number * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-                    tFight.change_Buff(tMan, 0, ShangDian_Number);
+                    tFight.change_Buff(tMan, (int)C_Buffs.buff_0_hujia, ShangDian_Number);
                     int tN = tSkill.Lv * 10;
                     tN = (int)(tN * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
                     tFight.HealHP(tMan, tN);

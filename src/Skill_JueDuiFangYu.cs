@@ -36,7 +36,7 @@ public class Skill_JueDuiFangYu_Action
                 // Lv is also the duration in seconds; MaxLv is 1 for this skill.
                 double tTime=tSkill.Lv;
 
-                tFight.change_Buff_InTime(tMan, 0,100,tTime);
+                tFight.change_Buff_InTime(tMan, (int)C_Buffs.buff_0_hujia,100,tTime);
 
                 // Rescheduled before logging, so the chain ends on the first tick that fails the
                 // guard.

@@ -33,7 +33,7 @@ public class Skill_JvDuYao_Action {
                 Timer.Wait(1*i, ()=> {
                     if((!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight))
                     {
-                        tFight.change_Buff(BeDamer, 1, HowFei);
+                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
 
                         BaseDamageCensus a = new BaseDamageCensus();
                         a.Name = tSkill.Name;

@@ -34,7 +34,7 @@ public class Skill_LiaoShang_Action
             {
                 // Negative, so change_Buff removes stacks.
                 int tNumber = tSkill.Lv * -1;
-                tFight.change_Buff(tMan, 3, tNumber);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_3_zhongshang, tNumber);
 
                 Action(tFight, tSkill, tMan);
 

@@ -41,7 +41,7 @@ public class Skill_NianXingDuJi_Action
                 int tNumber = tSkill.Lv;
                 tNumber = (int)(tNumber * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
                 // Buff 1 is the same stack type that Skill_JieDu removes.
-                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), 1, tNumber);
+                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, tNumber);
                 
                 Action(tFight, tSkill, tMan);
 
