@@ -30,8 +30,7 @@ public class Skill_GongYuFang_Action
     /// </summary>
     public int Action_ToDam(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 30)
+        if (UnityEngine.Random.Range(0, 100) < 30)
         {
             int tNum = tSkill.Lv * 3;
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
@@ -52,8 +51,7 @@ public class Skill_GongYuFang_Action
     /// </summary>
     public int Action_BeDam(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 30)
+        if (UnityEngine.Random.Range(0, 100) < 30)
         {
             int tNum = tSkill.Lv * 3;
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));

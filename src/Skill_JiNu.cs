@@ -27,14 +27,12 @@ public class Skill_JiNu_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
         // Random.Range with int bounds never returns 100, so values 0 to 9 give a 10% chance.
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 10)
+        if (UnityEngine.Random.Range(0, 100) < 10)
         {
             int tNum = tSkill.Lv;
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-            System.Double tValue = 2f;
             // The buff goes to the fighter that was hit, not the attacker.
-            tFight.change_Power_InTime(BeDamer, tNum, tValue);
+            tFight.change_Power_InTime(BeDamer, tNum, 2);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;

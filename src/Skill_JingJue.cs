@@ -28,9 +28,8 @@ public class Skill_JingJue_Action
         int tNum = tSkill.Lv;
         // Keep this the same as setInfo so the description matches the applied bonus.
         tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        double tValue = 1.5f;
         // The duration is in seconds.
-        tFight.change_Evd_InTime(BeDamer, tNum, tValue);
+        tFight.change_Evd_InTime(BeDamer, tNum, 1.5);
         BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
         baseDamageCensus.Name = tSkill.Name;
         baseDamageCensus.Type = 2;

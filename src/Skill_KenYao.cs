@@ -23,9 +23,8 @@ public class Skill_KenYao_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
         // Values 0 to 34 pass.
-        if (num < 35)
+        if (UnityEngine.Random.Range(0, 100) < 35)
         {
             int tNum = tSkill.Lv * 2;
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();

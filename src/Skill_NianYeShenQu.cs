@@ -25,13 +25,11 @@ public class Skill_NianYeShenQu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 35)
+        if (UnityEngine.Random.Range(0, 100) < 35)
         {
             // Negative because it lowers the attacker's attack speed.
             int tNum = tSkill.Lv * -1;
-            System.Double tValue = 2f;
-            tFight.change_AttCD_InTime(Damer, tNum, tValue);
+            tFight.change_AttCD_InTime(Damer, tNum, 2);
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
             baseDamageCensus.Name = tSkill.Name;
             baseDamageCensus.Type = 2;
