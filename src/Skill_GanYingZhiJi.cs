@@ -17,8 +17,8 @@ public class Skill_GanYingZhiJi : BaseSkill
 	{
         // Uses the same formula as Skill_GanYingZhiJi_Action, so change both together. Lv 3 gives
         // 18 before the multiplier.
-        int tthendam = Lv * 6;
-        tthendam = (int)(tthendam * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        Info = "每当对方攻击时，40%概率对其造成" + tthendam + "点伤害";
+        int tHurt = Lv * 6;
+        tHurt = (int)(tHurt * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        Info = "每当对方攻击时，40%概率对其造成" + tHurt + "点伤害";
     }
 }

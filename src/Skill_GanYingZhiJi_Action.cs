@@ -8,19 +8,19 @@ public class Skill_GanYingZhiJi_Action
 		if (UnityEngine.Random.Range(0, 100) < 40)
 		{
 			// Must match setInfo's formula so the shown text equals the damage dealt.
-			int tthendam = tSkill.Lv * 6;
-			tthendam = (int)(tthendam * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+			int tHurt = tSkill.Lv * 6;
+			tHurt = (int)(tHurt * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 			BaseDam tDamage = new BaseDam();
-			tDamage.HowDam = tthendam;
+			tDamage.HowDam = tHurt;
 			tDamage.Type = 2;
 			tFight.CostHP(BeSpeller, Speller, tDamage);
 
 			// Recorded only when the roll succeeds, filed under the owner's Where.
-			BaseDamageCensus thisTDamageCensus = new BaseDamageCensus();
-			thisTDamageCensus.Name = tSkill.Name;
-			thisTDamageCensus.Type = 0;
-			thisTDamageCensus.tNumber = tthendam;
-			tFight.Fight_Add_OneDamageCensus(thisTDamageCensus, Speller.Where);
+			BaseDamageCensus tDamageCensus = new BaseDamageCensus();
+			tDamageCensus.Name = tSkill.Name;
+			tDamageCensus.Type = 0;
+			tDamageCensus.tNumber = tHurt;
+			tFight.Fight_Add_OneDamageCensus(tDamageCensus, Speller.Where);
 		}
 		return;
 	}

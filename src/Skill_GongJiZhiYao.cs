@@ -18,8 +18,8 @@ public class Skill_GongJiZhiYao : BaseSkill
         
         // Only the amount scales with Lv; the 20% and 1.5 seconds are fixed text. Lv 2 gives 2
         // before the multiplier.
-        int tthendam = Lv;
-        tthendam = (int)(tthendam * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        Info = "每当你回血时，20%概率在1.5秒内提升" + tthendam + "点攻击力，可叠加";
+        int HowPower = Lv;
+        HowPower = (int)(HowPower * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        Info = "每当你回血时，20%概率在1.5秒内提升" + HowPower + "点攻击力，可叠加";
     }
 }
