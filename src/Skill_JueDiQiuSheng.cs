@@ -19,13 +19,13 @@ public class Skill_JueDiQiuSheng : BaseSkill
     {
         // The three values use the same level scaling as the two actions, so the text matches
         // them.
-        int tA = Lv * 2;
-        tA = (int)(tA * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        int tB = Lv;
-        tB = (int)(tB * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        int tC = Lv * 10;
-        tC = (int)(tC * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        Info = "生命值低于30%时，减少" + tA + "点受到的所有伤害，同时每0.3秒获得" + tB + "层护甲，恢复" + tC+ "点生命";
+        int getNum = Lv * 2;
+        getNum = (int)(getNum * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        int tHuJia = Lv;
+        tHuJia = (int)(tHuJia * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        int tHp = Lv * 10;
+        tHp = (int)(tHp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        Info = "生命值低于30%时，减少" + getNum + "点受到的所有伤害，同时每0.3秒获得" + tHuJia + "层护甲，恢复" + tHp+ "点生命";
     }
 }
 
@@ -67,18 +67,18 @@ public class Skill_JueDiQiuSheng_Action
                 {
                     // Armour layers equal the level, scaled, and are added through change_Buff
                     // with kind 0.
-                    int ShangDian_Number = tSkill.Lv;
-                    ShangDian_Number = (int)(ShangDian_Number * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-                    tFight.change_Buff(tMan, (int)C_Buffs.buff_0_hujia, ShangDian_Number);
-                    int tN = tSkill.Lv * 10;
-                    tN = (int)(tN * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-                    tFight.HealHP(tMan, tN);
+                    int tHuJia = tSkill.Lv;
+                    tHuJia = (int)(tHuJia * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                    tFight.change_Buff(tMan, (int)C_Buffs.buff_0_hujia, tHuJia);
+                    int tHp = tSkill.Lv * 10;
+                    tHp = (int)(tHp * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                    tFight.HealHP(tMan, tHp);
                     //记录伤害
                     BaseDamageCensus tDamC = new BaseDamageCensus();
                     tDamC.Name = tSkill.Name;
                     // Type 1 logs the heal; type 2 elsewhere logs a reduction.
                     tDamC.Type = 1; 
-                    tDamC.tNumber = tN;
+                    tDamC.tNumber = tHp;
                     tFight.Fight_Add_OneDamageCensus(tDamC, tMan.Where);
                 }
                 // Reschedules itself whether or not health was low, so it keeps checking every 0.3
