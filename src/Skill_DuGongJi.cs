@@ -24,18 +24,18 @@ public class Skill_DuGongJi_Action {
 		// Values 0 to 79 pass, giving an 80% chance.
 		if(Random.Range(0, 100) < 80)
         {
-            int HowFei = tSkill.Lv ;
+            int HowBuff = tSkill.Lv ;
             // Poison stacks scale with level and the multiplier; the int cast means stacks rise
             // only at whole-number steps.
-            HowFei = (int)(HowFei * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+            HowBuff = (int)(HowBuff * (1 + (double)tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
             // Buff 1 (poison) goes onto the target being hit.
-            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
+            tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowBuff);
 
             BaseDamageCensus a = new BaseDamageCensus();
             a.Name = tSkill.Name;
             a.Type = 2;
-            a.tNumber = HowFei;
+            a.tNumber = HowBuff;
             a.otherInfo = "施加中毒";
             tFight.Fight_Add_OneDamageCensus(a, Damer.Where);
         }

@@ -23,7 +23,7 @@ public class Skill_DuYao_Action {
             // Captures the fight token so that applications delayed into a new fight are skipped.
             int tFightIsTheFight = tFight.EnemyLv;
 
-            int HowFei = tSkill.Lv*2 ;
+            int HowBuff = tSkill.Lv*2 ;
 
             // Two applications: i=0 fires at once with a delay of 0, and i=1 one second later,
             // giving 2*Lv stacks each time.
@@ -34,12 +34,12 @@ public class Skill_DuYao_Action {
                     // the second application still lands if the attacker dies.
                     if((!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight))
                     {
-                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
+                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowBuff);
 
                         BaseDamageCensus a = new BaseDamageCensus();
                         a.Name = tSkill.Name;
                         a.Type = 2;
-                        a.tNumber = HowFei;
+                        a.tNumber = HowBuff;
                         a.otherInfo = "施加中毒";
                         tFight.Fight_Add_OneDamageCensus(a, Damer.Where);
                     }

@@ -24,7 +24,7 @@ public class Skill_JvDuYao_Action {
             // fight.
             int tFightIsTheFight = tFight.EnemyLv;
 
-            int HowFei = tSkill.Lv*4 ;
+            int HowBuff = tSkill.Lv*4 ;
 
             // Two applications, at 0 and 1 seconds, of 4 stacks per level each; the attacker is
             // not required to be alive.
@@ -33,12 +33,12 @@ public class Skill_JvDuYao_Action {
                 Timer.Wait(1*i, ()=> {
                     if((!tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight))
                     {
-                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowFei);
+                        tFight.change_Buff(BeDamer, (int)C_Buffs.buff_1_duzhuang, HowBuff);
 
                         BaseDamageCensus a = new BaseDamageCensus();
                         a.Name = tSkill.Name;
                         a.Type = 2;
-                        a.tNumber = HowFei;
+                        a.tNumber = HowBuff;
                         a.otherInfo = "施加中毒";
                         tFight.Fight_Add_OneDamageCensus(a, Damer.Where);
                     }
