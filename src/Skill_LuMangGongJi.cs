@@ -12,11 +12,11 @@ public class Skill_LuMangGongJi : BaseSkill
 
     public override void setInfo()
     {
-        int tBe = Lv * 9;
-        tBe = (int)(tBe * (1 + Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        int tAf = Lv * 4;
-        tAf = (int)(tAf * (1 + Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
-        Info = "攻击时70%概率提升" + tBe + "点伤害，否则对方对自己造成" + tAf + "点伤害";
+        int tAddDam = Lv * 9;
+        tAddDam = (int)(tAddDam * (1 + Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        int tSelfDam = Lv * 4;
+        tSelfDam = (int)(tSelfDam * (1 + Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        Info = "攻击时70%概率提升" + tAddDam + "点伤害，否则对方对自己造成" + tSelfDam + "点伤害";
     }
 }
 
