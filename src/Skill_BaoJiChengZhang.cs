@@ -25,8 +25,7 @@ public class Skill_BaoJiChengZhang_Action
         // Values 0..49 succeed, which gives the 50% chance.
         if (UnityEngine.Random.Range(0, 100) < 50)
         {
-            int tNumber = tSkill.Lv;
-            tFight.change_Crt(tMan, tNumber);
+            tFight.change_Crt(tMan, tSkill.Lv);
         }
     }
 }

@@ -18,8 +18,7 @@ public class Skill_FanZhen_Action
         if (Random.Range(0, 100) < 8)
         {
             // The stun lasts 0.12 seconds per level. At MaxLv 2 it reaches 0.24 seconds.
-            double tTime = tSkill.Lv * 0.12;
-            tFight.change_XuanYun(Damer, tTime);
+            tFight.change_XuanYun(Damer, tSkill.Lv * 0.12);
 
 
             //统计伤害

@@ -34,9 +34,7 @@ public class Skill_JueDuiFangYu_Action
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
             {
                 // Lv is also the duration in seconds; MaxLv is 1 for this skill.
-                double tTime=tSkill.Lv;
-
-                tFight.change_Buff_InTime(tMan, (int)C_Buffs.buff_0_hujia,100,tTime);
+                tFight.change_Buff_InTime(tMan, (int)C_Buffs.buff_0_hujia,100,tSkill.Lv);
 
                 // Rescheduled before logging, so the chain ends on the first tick that fails the
                 // guard.
