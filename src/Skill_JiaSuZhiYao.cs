@@ -10,7 +10,7 @@ public class Skill_JiaSuZhiYao : BaseSkill
     {
         Name = "加速之药";
         Id = 82;
-        Type = 11; ;
+        Type = 11;
      
         MaxLv = 5;
         Info = "每当你回血时，20%概率在1.5秒内提升2%攻速，可叠加";

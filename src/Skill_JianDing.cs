@@ -10,7 +10,7 @@ public class Skill_JianDing : BaseSkill
     {
         Name = "坚定";
         Id = 104;
-        Type = 12; ;
+        Type = 12;
 
         Lv = tLv;
         Info = "每当被施加中毒、重伤时，减少3层被施加的层数";
