@@ -10,11 +10,11 @@ public class Skill_JianYiZhiQu_Action
     {
         // The enemy level at start marks this fight, so a tick left over from an earlier fight
         // stops once EnemyLv has changed.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(1, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 //回复
                 int tNumber = tSkill.Lv * (1 + tSkill.SpellCount);

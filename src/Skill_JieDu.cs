@@ -26,11 +26,11 @@ public class Skill_JieDu_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // The captured enemy level stops ticks that outlive their fight.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(0.6, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // A negative amount, so change_Buff removes stacks rather than adding them.
                 int tNumber = tSkill.Lv * -1;

@@ -27,11 +27,11 @@ public class Skill_JueDuiFangYu_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // A tick only acts if EnemyLv still matches the fight it started in.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(3.5, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // Lv is also the duration in seconds; MaxLv is 1 for this skill.
                 tFight.change_Buff_InTime(tMan, (int)C_Buffs.buff_0_hujia,100,tSkill.Lv);

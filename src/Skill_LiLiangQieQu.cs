@@ -26,11 +26,11 @@ public class Skill_LiLiangQieQu_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Ties the chain to this fight by its enemy level.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(1, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 int tNumber = tSkill.Lv;
                 // The owner gains exactly what the opponent loses, so the two totals change by

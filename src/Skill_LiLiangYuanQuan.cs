@@ -26,11 +26,11 @@ public class Skill_LiLiangYuanQuan_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Ticks from an earlier fight stop once EnemyLv differs.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(0.3, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 int tNumber = tSkill.Lv;
                 tFight.change_Power(tMan, tNumber);

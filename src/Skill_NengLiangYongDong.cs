@@ -28,11 +28,11 @@ public class Skill_NengLiangYongDong_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Stops ticks that outlive their fight.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(0.3, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // Truncated to an int: Lv 3 with 20 energy gives (int)1.8 = 1, and zero energy
                 // gains nothing.

@@ -28,11 +28,11 @@ public class Skill_ShengMingChongPei_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Ticks only act while EnemyLv matches this fight.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(1, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // At exactly half HP neither this skill nor Skill_ShengMingWanQiang heals.
                 if (tMan.Hp > tMan.HpMax * 0.5)

@@ -25,11 +25,11 @@ public class Skill_ShengMingLiLiang_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // The captured enemy level stops stale ticks.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(1, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
 
                 // Only the flat part scales with Lv: Lv 2 with 1000 max HP gives 60 + 20 = 80.

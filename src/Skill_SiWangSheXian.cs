@@ -27,11 +27,11 @@ public class Skill_SiWangSheXian_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // Ticks only act while EnemyLv matches the fight they began in.
-        int FightIsTheFight = tFight.EnemyLv;
+        int tFightIsTheFight = tFight.EnemyLv;
 
         Timer.Wait(3, delegate
         {
-            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == FightIsTheFight)
+            if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight)
             {
                 // Max HP 1000 at Lv 1 gives 150; the value is truncated to an int.
                 int tNumber =(int)(tFight.GetThe_DuiShou(tMan).HpMax*0.15*tSkill.Lv);
