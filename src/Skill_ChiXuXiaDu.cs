@@ -11,10 +11,10 @@ public class Skill_ChiXuXiaDu : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Bloodsucking = Lv * 1;
+        int HowBuff = Lv * 1;
 
-        tMax_Bloodsucking = (int)(tMax_Bloodsucking * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "每0.15秒，使对方中" + tMax_Bloodsucking + "层毒";
+        Info = "每0.15秒，使对方中" + HowBuff + "层毒";
     }
 }

@@ -10,17 +10,17 @@ public class Skill_ChiXuXiaDu_Action
         {
             // The guard stops the chain at death, at fight end, or when a new fight starts.
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight) {
-                int tMax_Bloodsucking = tSkill.Lv * 1;
+                int HowBuff = tSkill.Lv * 1;
 
-                tMax_Bloodsucking = (int)(tMax_Bloodsucking * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowBuff = (int)(HowBuff * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, tMax_Bloodsucking);
+                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, HowBuff);
                 // Reschedule happens after the buff is applied.
                 Action(tFight, tSkill, tMan);
                 BaseDamageCensus t_Data = new BaseDamageCensus();
                 t_Data.Name = tSkill.Name;
                 t_Data.Type = 2;
-                t_Data.tNumber = tMax_Bloodsucking;
+                t_Data.tNumber = HowBuff;
                 t_Data.otherInfo = "施加中毒";
                 tFight.Fight_Add_OneDamageCensus(t_Data, tMan.Where);
             }

@@ -11,10 +11,10 @@ public class Skill_ChiXuZhiShang : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Bloodsucking = Lv * 25;
+        int HowBuff = Lv * 25;
 
-        tMax_Bloodsucking = (int)(tMax_Bloodsucking * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "每0.5秒，对对方施加" + tMax_Bloodsucking + "层重伤";
+        Info = "每0.5秒，对对方施加" + HowBuff + "层重伤";
     }
 }

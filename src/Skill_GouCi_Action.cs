@@ -20,9 +20,9 @@ public class Skill_GouCi_Action {
 
                 // Attack is read again after CostHP, so any attack change caused by that hit is
                 // reflected here. Power 10 at Lv 1 gives 30 stacks.
-                int tMax_Bloodsucking = tMan.Power * tSkill.Lv * 3;
+                int HowBuff = tMan.Power * tSkill.Lv * 3;
 
-                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_3_zhongshang, tMax_Bloodsucking);
+                tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_3_zhongshang, HowBuff);
                 Action(tFight, tSkill, tMan);
                 // Two census entries: damage as Type 0, and the injury stacks as Type 2.
                 BaseDamageCensus t_Data = new BaseDamageCensus();
@@ -34,7 +34,7 @@ public class Skill_GouCi_Action {
                 BaseDamageCensus t_Data2 = new BaseDamageCensus();
                 t_Data2.Name = tSkill.Name;
                 t_Data2.Type = 2;
-                t_Data2.tNumber = tMax_Bloodsucking;
+                t_Data2.tNumber = HowBuff;
                 t_Data2.otherInfo = "施加重伤";
                 tFight.Fight_Add_OneDamageCensus(t_Data2, tMan.Where);
             }

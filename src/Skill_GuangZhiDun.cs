@@ -12,10 +12,10 @@ public class Skill_GuangZhiDun : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Hp = Lv;
+        int HowBuff = Lv;
 
-        tMax_Hp = (int)(tMax_Hp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "每秒获得" + tMax_Hp + "层圣盾";
+        Info = "每秒获得" + HowBuff + "层圣盾";
     }
 }

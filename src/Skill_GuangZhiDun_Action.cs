@@ -9,17 +9,17 @@ public class Skill_GuangZhiDun_Action
         Timer.Wait(1, () =>
         {
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight) {
-                int tMax_Hp = tSkill.Lv;
+                int HowBuff = tSkill.Lv;
 
-                tMax_Hp = (int)(tMax_Hp * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowBuff = (int)(HowBuff * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 // Shield goes to the caster.
-                tFight.change_Buff(tMan, (int)C_Buffs.buff_2_shengdun, tMax_Hp);
+                tFight.change_Buff(tMan, (int)C_Buffs.buff_2_shengdun, HowBuff);
                 Action(tFight, tSkill, tMan);
                 BaseDamageCensus t_Data = new BaseDamageCensus();
                 t_Data.Name = tSkill.Name;
                 t_Data.Type = 2;
-                t_Data.tNumber = tMax_Hp;
+                t_Data.tNumber = HowBuff;
                 t_Data.otherInfo = "获得圣盾";
                 tFight.Fight_Add_OneDamageCensus(t_Data, tMan.Where);
             }

@@ -11,10 +11,10 @@ public class Skill_HuiXue : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Hp = Lv * 30;
+        int HowHeal = Lv * 30;
 
-        tMax_Hp = (int)(tMax_Hp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowHeal = (int)(HowHeal * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "每秒回复" + tMax_Hp + "点血量";
+        Info = "每秒回复" + HowHeal + "点血量";
     }
 }

@@ -10,17 +10,17 @@ public class Skill_HuiXue_Action
         {
             // A dead caster is not healed, and the chain stops there.
             if (tMan.isLive && !tFight.FightIsEnd && tFight.EnemyLv == tFightIsTheFight) {
-                int tMax_Hp = tSkill.Lv * 30;
+                int HowHeal = tSkill.Lv * 30;
 
-                tMax_Hp = (int)(tMax_Hp * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowHeal = (int)(HowHeal * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-                tFight.HealHP(tMan, tMax_Hp);
+                tFight.HealHP(tMan, HowHeal);
                 // Queues the next heal.
                 Action(tFight, tSkill, tMan);
                 BaseDamageCensus t_Data = new BaseDamageCensus();
                 t_Data.Name = tSkill.Name;
                 t_Data.Type = 1;
-                t_Data.tNumber = tMax_Hp;
+                t_Data.tNumber = HowHeal;
                 tFight.Fight_Add_OneDamageCensus(t_Data, tMan.Where);
             }
         });

@@ -15,10 +15,10 @@ public class Skill_TiQianXiaDu : BaseSkill
 
     public override void setInfo() {
         // At Lv 2, 54 stacks before the level multiplier.
-        int tMax_Bloodsucking = Lv * 27;
+        int HowBuff = Lv * 27;
 
-        tMax_Bloodsucking = (int)(tMax_Bloodsucking * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗开始时，使对方中" + tMax_Bloodsucking + "层毒";
+        Info = "战斗开始时，使对方中" + HowBuff + "层毒";
     }
 }

@@ -6,16 +6,16 @@ public class Skill_TiQianXiaDu_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan) {
         // Must stay identical to the setInfo formula, or the shown stack count will differ from
         // the applied one.
-        int tMax_Bloodsucking = tSkill.Lv * 27;
+        int HowBuff = tSkill.Lv * 27;
 
-        tMax_Bloodsucking = (int)(tMax_Bloodsucking * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
         // Poison goes on the opponent, but the census is filed under the caster's side.
-        tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, tMax_Bloodsucking);
+        tFight.change_Buff(tFight.GetThe_DuiShou(tMan), (int)C_Buffs.buff_1_duzhuang, HowBuff);
         BaseDamageCensus t_Data = new BaseDamageCensus();
         t_Data.Name = tSkill.Name;
         t_Data.Type = 2;
-        t_Data.tNumber = tMax_Bloodsucking;
+        t_Data.tNumber = HowBuff;
         t_Data.otherInfo = "施加中毒";
         tFight.Fight_Add_OneDamageCensus(t_Data, tMan.Where);
     }

@@ -11,10 +11,10 @@ public class Skill_YanChiBuJi : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Hp = Lv * 250;
+        int HowHeal = Lv * 250;
 
-        tMax_Hp = (int)(tMax_Hp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowHeal = (int)(HowHeal * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗第6秒时，回复" + tMax_Hp + "点血量";
+        Info = "战斗第6秒时，回复" + HowHeal + "点血量";
     }
 }

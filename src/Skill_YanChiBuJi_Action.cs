@@ -9,17 +9,17 @@ public class Skill_YanChiBuJi_Action
         Timer.Wait(6, () =>
         {    
             if (tFight.EnemyLv == tFightIsTheFight) {
-                int tMax_Hp = tSkill.Lv * 250;
+                int HowHeal = tSkill.Lv * 250;
 
-                tMax_Hp = (int)(tMax_Hp * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+                HowHeal = (int)(HowHeal * (1 + tSkill.Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
                 // Only the fight identity is checked, not liveness or fight end.
-                tFight.HealHP(tMan, tMax_Hp);
+                tFight.HealHP(tMan, HowHeal);
                 
                 BaseDamageCensus t_Data = new BaseDamageCensus();
                 t_Data.Name = tSkill.Name;
                 t_Data.Type = 1;
-                t_Data.tNumber = tMax_Hp;
+                t_Data.tNumber = HowHeal;
                 tFight.Fight_Add_OneDamageCensus(t_Data, tMan.Where);
             }
         });

@@ -12,10 +12,10 @@ public class Skill_ZhanQianShengDun : BaseSkill
     }
 
     public override void setInfo() {
-        int tMax_Hp = Lv * 4;
+        int HowBuff = Lv * 4;
 
-        tMax_Hp = (int)(tMax_Hp * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
+        HowBuff = (int)(HowBuff * (1 + Lv / C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));
 
-        Info = "战斗开始时，获得" + tMax_Hp + "层圣盾";
+        Info = "战斗开始时，获得" + HowBuff + "层圣盾";
     }
 }
