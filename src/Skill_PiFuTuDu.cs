@@ -25,9 +25,8 @@ public class Skill_PiFuTuDu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
         // Values 0 to 84 pass, which is 85%.
-        if (num < 85)
+        if (UnityEngine.Random.Range(0, 100) < 85)
         {
             int tNum = tSkill.Lv;
             tNum = (int)(tNum * (1 + tSkill.Lv/C_Fight.JinJieNeedLv * C_Fight.JinJieBeiShu));

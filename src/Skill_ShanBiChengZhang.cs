@@ -25,8 +25,7 @@ public class Skill_ShanBiChengZhang_Action
         // Values 0..39 succeed, which gives the 40% chance.
         if (UnityEngine.Random.Range(0, 100) < 40)
         {
-            int tNumber = tSkill.Lv;
-            tFight.change_Evd(tMan, tNumber);
+            tFight.change_Evd(tMan, tSkill.Lv);
         }
     }
 }

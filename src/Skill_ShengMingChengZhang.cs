@@ -22,7 +22,6 @@ public class Skill_ShengMingChengZhang_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // e.g. Lv 3 gives +51 max health for each kill.
-        int tNumber = tSkill.Lv * 17;
-        tFight.change_HPMax(tMan, tNumber);
+        tFight.change_HPMax(tMan, tSkill.Lv * 17);
     }
 }

@@ -25,8 +25,7 @@ public class Skill_ShouShangHuiXue_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 30)
+        if (UnityEngine.Random.Range(0, 100) < 30)
         {
             int tNum = tSkill.Lv * 7;
             // The (int) cast drops any fraction after scaling, so the heal rounds down.

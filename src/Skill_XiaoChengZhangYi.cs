@@ -23,7 +23,6 @@ public class Skill_XiaoChengZhangYi_Action
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan tMan)
     {
         // e.g. Lv 2 gives +20 for each kill.
-        int tNumber = tSkill.Lv * 10;
-        tFight.change_HPMax(tMan, tNumber);
+        tFight.change_HPMax(tMan, tSkill.Lv * 10);
     }
 }

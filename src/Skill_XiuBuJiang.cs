@@ -24,8 +24,7 @@ public class Skill_XiuBuJiang_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 70)
+        if (UnityEngine.Random.Range(0, 100) < 70)
         {
             int tNum = tSkill.Lv;
             // Buff index 0 is armour, given to the fighter that was hit.

@@ -27,8 +27,7 @@ public class Skill_YiJiBiSha_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 7)
+        if (UnityEngine.Random.Range(0, 100) < 7)
         {
             // The caller adds the returned extra, so it is HowDam × (5Lv - 1). At Lv 1 on 20
             // damage that adds 80, for 100 in total.

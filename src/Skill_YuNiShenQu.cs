@@ -24,8 +24,7 @@ public class Skill_YuNiShenQu_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 20)
+        if (UnityEngine.Random.Range(0, 100) < 20)
         {
             // Negative to reduce the attacker's attack speed for 2 seconds.
             int tNum = tSkill.Lv * -1;

@@ -23,8 +23,7 @@ public class Skill_ZhenCi_Action
 {
     public void Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
-        if (num < 20)
+        if (UnityEngine.Random.Range(0, 100) < 20)
         {
             int tNum = tSkill.Lv;
             BaseDam baseDam = new BaseDam();

@@ -25,9 +25,8 @@ public class Skill_ZhongJi_Action
 {
     public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
     {
-        int num = UnityEngine.Random.Range(0, 100);
         // Values 0 to 19 pass.
-        if (num < 20)
+        if (UnityEngine.Random.Range(0, 100) < 20)
         {
             int tNum = tSkill.Lv * 10;
             BaseDamageCensus baseDamageCensus = new BaseDamageCensus();
