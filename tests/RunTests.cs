@@ -218,7 +218,8 @@ public class RunTests
         player.Run("click_Map_Start", "click_LearnSkill 0");
         BaseSkill skill = player.fight.tFighter[0].Skills[0];
         string screen = player.Run("click_show_ManAllSkill", "show");
-        Assert.Contains("text_ManShuXing[0]: 900", screen);
+        // The offered skill may be one that raises max HP when learned.
+        Assert.Contains("text_ManShuXing[0]: " + player.fight.tFighter[0].HpMax, screen);
         Assert.Contains("text_SkillInfo: 可以点击一个来查看详情", screen);
         Assert.Contains("[0] pf_Image_ManSkillInfo(Clone): " + skill.Name + " | Lv 1", screen);
 
