@@ -10,7 +10,7 @@ using System;
     {
         Name = "万法莫侵";
         Id = 3;
-        // Type is -1 here, unlike the type-3 skills above.
+        // Type is -1, so it runs on every trigger.
         Type = -1;
         MaxLv = 1;
 

@@ -7,7 +7,7 @@ public class Skill_YaZhiLiChang : BaseSkill
         this.Id = 2;
         this.Type = 2;
         this.MaxLv = 1;
-        // Affects both sides, and nothing in the shown code scales it with level.
+        // Affects both sides, and nothing scales it with level.
         this.Info = "战斗开始时，使双方的攻击力降低50%";
     }
 
